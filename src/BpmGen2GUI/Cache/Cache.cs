@@ -1,0 +1,8 @@
+namespace BpmGen2GUI.Models
+{
+    public enum CacheType
+    {
+        WP,
+        WB,
+    }
+}
