@@ -2,7 +2,6 @@ using System;
 using System.Xml.Serialization;
 using System.IO;
 using System.Windows.Forms;
-using CoDec;
 
 namespace BpmGen2GUI
 {

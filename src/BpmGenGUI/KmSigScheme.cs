@@ -26,6 +26,14 @@ namespace BpmGen2GUI {
             }
         }
 
+        public static bool operator == (KmSignatureKeyType a, KmSignatureKeyType b) {
+            return Equals(a, b);
+        }
+
+        public static bool operator != (KmSignatureKeyType a, KmSignatureKeyType b) {
+            return !Equals(a, b);
+        }
+
         public static KmSignatureKeyType Default { get { return RSA; } }
 
         public static KmSignatureKeyType RSA { get { return rsa; } }
@@ -67,6 +75,14 @@ namespace BpmGen2GUI {
             } catch {
                 return false;
             }
+        }
+
+        public static bool operator == (KmSignatureScheme a, KmSignatureScheme b) {
+            return Equals(a, b);
+        }
+
+        public static bool operator != (KmSignatureScheme a, KmSignatureScheme b) {
+            return !Equals(a, b);
         }
 
         public static KmSignatureScheme Default { get { return rsassa; } }

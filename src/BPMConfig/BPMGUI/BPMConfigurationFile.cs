@@ -2,9 +2,6 @@ using System;
 using System.IO;
 using System.Collections.Generic;
 using GalnoRex.Common;
-using GalnoRex.Manifest;
-using BpmGen2.BpmParams;
-using BpmGen2.Utilities;
 
 namespace BpmGen2GUI
 {

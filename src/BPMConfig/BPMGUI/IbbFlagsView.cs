@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.IO;
 
-using BpmGen2.BpmParams;
-using BpmGen2.Utilities;
 
 namespace BpmGen2GUI
 {

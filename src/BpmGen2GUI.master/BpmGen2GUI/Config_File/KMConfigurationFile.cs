@@ -88,7 +88,7 @@ namespace BpmGen2GUI
 
         public PlatformRules platformRules = PlatformRules.None;
 
-        public KmSignatureSource kmSigSource = KmSignatureSource.Local;
+        public KmSignatureSource kmSigSource = KmSignatureSource.Internal;
 
         public string kmSigBatchFilename = string.Empty;
 
@@ -230,6 +230,11 @@ namespace BpmGen2GUI
             {
                 structVersion = 1;
             }
+        }
+
+        protected override void AfterRead()
+        {
+            structVersion = (byte)(structVersion == 16 ? 0 : 1);
         }
 
         #region Virtual Method Bodies
@@ -788,7 +793,7 @@ namespace BpmGen2GUI
             {
                 throw new BpmGen2Exception("KM Public Key file is not set!", null);
             }
-            if (this.kmSigSource == KmSignatureSource.Local)
+            if (this.kmSigSource == KmSignatureSource.Internal)
             {
                 if (string.IsNullOrWhiteSpace(this.kmSigPrivateKeyFilename))
                 {
@@ -823,7 +828,7 @@ namespace BpmGen2GUI
                 throw new BpmGen2Exception("KM Public Key file does not exist!", null);
             }
 
-            if (this.kmSigSource == KmSignatureSource.Local)
+            if (this.kmSigSource == KmSignatureSource.Internal)
             {
                 if (!File.Exists(kmPriFile))
                 {
