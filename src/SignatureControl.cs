@@ -226,6 +226,7 @@ namespace BpmGen2GUI
 
         private void Display(SignatureConfiguration cfg)
         {
+            this.updateNone = true;
             this.cmbSignatureSource.SelectedItem = cfg.Source;
             this.cmbSignatureHashAlg.SelectedItem = cfg.HashAlg;
             this.cmbSignatureKeyType.SelectedItem = cfg.KeyType;
@@ -240,6 +241,9 @@ namespace BpmGen2GUI
             this.bffSignatureFile.bffFilename = cfg.SignatureFilename;
 
             this.cmbDataFileContent.SelectedItem = cfg.SigDataType;
+            this.updateNone = false;
+            this.updateAll = true;
+            UpdateControls();
         }
 
         private void cmbSignatureSource_SelectedIndexChanged(object sender, EventArgs e)

@@ -631,6 +631,14 @@ namespace BpmGen2GUI
         public string[] CheckRules( PlatformRules rules )
         {
             List<string> outstr = new List<string>( 10 );
+            HashAlgorithm[] allowed = rules.Id == PlatformRules.RuleId.None ? RANGE_HASH_ALG_ALLOWED_NO_RULES
+                : rules.Id == PlatformRules.RuleId.CnlClient ? RANGE_HASH_ALG_ALLOWED_CNL_CLIENT_RULES : RANGE_HASH_ALG_ALLOWED_OTHER_RULES;
+            foreach( IbbSetParams ibbe in Ibbe ) {
+                HashAlgorithm hash = HashAlgorithm.FromId( (TPM_ALG_ID)ibbe.IbbHashAlgID );
+                if( ibbe.Include && !allowed.Contains( hash ) ) {
+                    outstr.Add( string.Format( "IBB Set {0}: the IBB hash algorithm {1} is not allowed by the {2} platform rules", ibbe.IbbSetType, hash, rules ) );
+                }
+            }
             return outstr.ToArray();
         }
         /// <summary>

@@ -42,7 +42,7 @@ namespace BpmGen2GUI
 		private uint SvnOvrMask = 1U << 9;
 		private System.Windows.Forms.CheckBox cbSvnOvr;
 		private System.Windows.Forms.Label lblSvnOvr;
-		private const string RtfDirectory = "BPMScreen1\\IbbFlags";
+		private const string RtfDirectory = "BPMScreen1/IbbFlags";
 		private BpmParams.IbbSetParams IbbSet;
 
 		public IbbFlagsView(byte structver, BpmParams.IbbSetParams IbbSet)

@@ -751,7 +751,7 @@ namespace BpmGen2GUI
             if (title.EndsWith(":"))
                 title = title.Substring(0, title.Length - 1);   // Remove :
 
-            file = Path.Combine(@".\rtf", file);
+            file = Path.Combine("rtf", file);
 
             if (File.Exists(file))
             {

@@ -82,7 +82,10 @@ namespace BpmGen2GUI
         /// </summary>
         public virtual void Save()
         {
-            File.WriteAllText(WorkingFilePath, ToXml());
+            using (FileStream stream = File.Create(WorkingFilePath))
+            {
+                new XmlSerializer(GetType()).Serialize(stream, this);
+            }
             savedState = ReadXml(GetType(), WorkingFilePath).ToXml();
         }
 
