@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using BpmGen2GUI.Models;
+using GalnoRex.Crypto;
+using Xunit;
+
+namespace BpmGen2GUI.Tests
+{
+    public class BootPolicyManifestTests : ProgramTest
+    {
+        private static readonly List<Type> FileTypes = new List<Type> { typeof(KMConfigurationFile), typeof(BPMConfigurationFile) };
+
+        private BPMConfigurationFile SavedFile(Action<BpmParams> fill)
+        {
+            BPMConfigurationFile file = new BPMConfigurationFile { WorkingFilePath = PathOf("bpm.bpDef") };
+            file.InitializeNewFile();
+            fill(file.Data);
+            file.Save();
+            return file;
+        }
+
+        [Fact]
+        public void SavedBpDefReadsBackUnchanged()
+        {
+            BPMConfigurationFile file = SavedFile(d =>
+            {
+                d.BpmRevision = 7;
+                d.Ibbe[0].IbbSegSource = BpmParams.BPM_SEG_SOURCE__MANUAL;
+                d.Ibbe[0].ManualIbbElements.Add(new ManualIbb(0xFFF00000, 0x10000, false, CacheType.WP));
+                d.Ibbe[0].ManualIbbElements.Add(new ManualIbb(0xFFF80000, 0x2000, true, CacheType.WB));
+                d.Ibbe[0].IbbFlags = 0x13;
+                d.Ibbe[0].obbGuidTable.GuidEntries.Add(new BpmParams.ObbGuidData(BpmParams.BPDEF_DEFAULT_GUID, "Main FV"));
+                d.Ibbe[1].Include = true;
+                d.Ibbe[1].IbbHashAlgID = (ushort)TPM_ALG_ID.TPM_ALG_SHA384;
+                d.Txte.TxtInclude = true;
+                d.Txte.TxtFlags = 0x182;
+                d.Pcde.PcdInclude = true;
+                d.Pcde.PdReqLocation = BpmParams.PD_REQUEST_LOC__CMOS;
+                d.Pfr.PfreInclude = true;
+                d.Pfr.PfrePchActive = 0x1000;
+                d.Signature.KeyType = KmSignatureKeyType.ECC;
+                d.Signature.Scheme = KmSignatureScheme.SM2;
+                d.Signature.KeySize = 256;
+                d.Signature.HashAlg = HashAlgorithm.Sm3;
+                d.Signature.PublicKeyFilename = "bpm_pub.pem";
+            });
+
+            BPMConfigurationFile read = (BPMConfigurationFile)ConfigurationFile.ReadFromFile(PathOf("bpm.bpDef"), FileTypes);
+
+            Assert.False(file.Dirty);
+            Assert.Equal(file.Data.WriteToString(), read.Data.WriteToString());
+            Assert.Equal(2, read.Data.Ibbe[0].ManualIbbElements.Count);
+            Assert.Equal(0x1000u, read.Data.Pfr.PfrePchActive);
+        }
+
+        [Fact]
+        public void ParseAndValidationErrorsGiveTheirLineNumbers()
+        {
+            File.WriteAllText(PathOf("parse.bpDef"), "# FILEHEADER\nFileID:\t_WRONG__\n");
+            SavedFile(d => { });
+            string[] lines = File.ReadAllLines(PathOf("bpm.bpDef"));
+            int revocation = Array.FindIndex(lines, l => l.StartsWith(BpmParams.P_LABEL_BPM_REVOCATION));
+            lines[revocation] = BpmParams.P_LABEL_BPM_REVOCATION + ":\t16";
+            File.WriteAllLines(PathOf("invalid.bpDef"), lines);
+
+            Exception parse = Assert.Throws<TargetInvocationException>(() => ConfigurationFile.ReadFromFile(PathOf("parse.bpDef"), FileTypes)).InnerException;
+            Exception invalid = Assert.Throws<TargetInvocationException>(() => ConfigurationFile.ReadFromFile(PathOf("invalid.bpDef"), FileTypes)).InnerException;
+
+            Assert.Equal(2, Assert.IsType<BpmParams.FileParseException>(parse).Line);
+            Assert.Equal(revocation + 1, Assert.IsType<BpmParams.ParameterValidationException>(invalid).Line);
+        }
+
+        [Fact]
+        public void PlatformRulesLimitTheIbbHashAlgorithm()
+        {
+            BPMConfigurationFile file = new BPMConfigurationFile();
+
+            Assert.Empty(file.CheckRules(PlatformRules.ClientPlatform));
+            file.Data.Ibbe[0].IbbHashAlgID = (ushort)TPM_ALG_ID.TPM_ALG_SHA384;
+            Assert.Single(file.CheckRules(PlatformRules.ClientPlatform));
+            Assert.Empty(file.CheckRules(PlatformRules.ServerPlatform));
+        }
+
+        [Fact]
+        public void SaveWritesTheStructVersionOfTheCombo()
+        {
+            BPMConfigurationFile file = SavedFile(d => d.BpmStructVersion = 3);
+
+            Assert.Contains(BpmParams.P_LABEL_BPMSTRUTVERSION + ":\t0x23", File.ReadAllLines(PathOf("bpm.bpDef")));
+            Assert.Equal(3, file.Data.BpmStructVersion);
+            Assert.Equal(3, ((BPMConfigurationFile)ConfigurationFile.ReadFromFile(PathOf("bpm.bpDef"), FileTypes)).Data.BpmStructVersion);
+        }
+    }
+}

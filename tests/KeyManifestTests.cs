@@ -1,0 +1,145 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using GalnoRex.Crypto;
+using Org.BouncyCastle.Asn1.Sec;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Parameters;
+using Org.BouncyCastle.Crypto.Signers;
+using Org.BouncyCastle.OpenSsl;
+using Org.BouncyCastle.Security;
+using Xunit;
+using BigInteger = Org.BouncyCastle.Math.BigInteger;
+
+namespace BpmGen2GUI.Tests
+{
+    public class KeyManifestTests : ProgramTest
+    {
+        private static readonly AsymmetricCipherKeyPair KmRsaKey = GenerateRsa();
+        private static readonly AsymmetricCipherKeyPair BpmRsaKey = GenerateRsa();
+
+        private static AsymmetricCipherKeyPair GenerateRsa()
+        {
+            RsaKeyPairGenerator generator = new RsaKeyPairGenerator();
+            generator.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+            return generator.GenerateKeyPair();
+        }
+
+        private void WritePem(string name, object key)
+        {
+            using (TextWriter writer = File.CreateText(PathOf(name)))
+            {
+                new PemWriter(writer).WriteObject(key);
+            }
+        }
+
+        // A KM signed with RSASSA as the KM screen fills it: one BPM key (usage BPM) given as an RSA public PEM.
+        private KMConfigurationFile RsaKeyManifest()
+        {
+            WritePem("km_pri.pem", KmRsaKey.Private);
+            WritePem("km_pub.pem", KmRsaKey.Public);
+            WritePem("bpm_pub.pem", BpmRsaKey.Public);
+            KMConfigurationFile km = new KMConfigurationFile { kmID = 1, kmRevision = 2, kmSVN = 3, kmSigKeyType = KmSignatureKeyType.RSA, kmSigScheme = KmSignatureScheme.RSASSA, kmSigPubKeyFilename = "km_pub.pem", kmSigPrivateKeyFilename = "km_pri.pem" };
+            km.KeyEntries.Add(new KeyEntry(1, HashAlgorithm.Sha256, "bpm_pub.pem"));
+            return km;
+        }
+
+        [Fact]
+        public void RsassaKeyManifestIsBuiltAndSigned()
+        {
+            RsaKeyManifest().BuildNew(PathOf("km.bin"));
+
+            byte[] km = File.ReadAllBytes(PathOf("km.bin"));
+            Assert.Equal("__KEYM__", System.Text.Encoding.ASCII.GetString(km, 0, 8));
+            Assert.Equal(0x21, km[8]);
+            byte[] bpmModulus = ((RsaKeyParameters)BpmRsaKey.Public).Modulus.ToByteArrayUnsigned().Reverse().ToArray();
+            Assert.Equal(HashAlgorithm.Sha256.ComputeHash(bpmModulus), km.Skip(36).Take(32).ToArray());
+
+            int signedLength = BitConverter.ToUInt16(km, 12);
+            ISigner verifier = SignerUtilities.GetSigner("SHA256withRSA");
+            verifier.Init(false, KmRsaKey.Public);
+            verifier.BlockUpdate(km, 0, signedLength);
+            Assert.True(verifier.VerifySignature(km.Skip(km.Length - 256).ToArray()));
+        }
+
+        [Fact]
+        public void EcdsaKeyManifestIsBuiltAndSigned()
+        {
+            ECKeyPairGenerator generator = new ECKeyPairGenerator();
+            generator.Init(new ECKeyGenerationParameters(SecObjectIdentifiers.SecP256r1, new SecureRandom()));
+            AsymmetricCipherKeyPair key;
+            do
+            {
+                key = generator.GenerateKeyPair();
+            }
+            while (((ECPublicKeyParameters)key.Public).Q.AffineXCoord.ToBigInteger().BitLength <= 248 || ((ECPublicKeyParameters)key.Public).Q.AffineYCoord.ToBigInteger().BitLength <= 248);
+            WritePem("km_pri.pem", key.Private);
+            WritePem("km_pub.pem", key.Public);
+            File.WriteAllBytes(PathOf("bpm.hash"), Enumerable.Range(0, 32).Select(i => (byte)i).ToArray());
+            KMConfigurationFile file = new KMConfigurationFile { kmSigKeyType = KmSignatureKeyType.ECC, kmSigScheme = KmSignatureScheme.ECDSA, kmSigKeySize = 256, kmSigPubKeyFilename = "km_pub.pem", kmSigPrivateKeyFilename = "km_pri.pem" };
+            file.KeyEntries.Add(new KeyEntry(1, HashAlgorithm.Sha256, "bpm.hash"));
+
+            // The KM keeps r and s without leading zero bytes: build until both take 32 bytes.
+            byte[] km;
+            int signedLength;
+            do
+            {
+                file.BuildNew(PathOf("km.bin"));
+                km = File.ReadAllBytes(PathOf("km.bin"));
+                signedLength = BitConverter.ToUInt16(km, 12);
+            }
+            while (km.Length - signedLength != 3 + 3 + 64 + 2 + 5 + 64);
+
+            Assert.Equal(Enumerable.Range(0, 32).Select(i => (byte)i), km.Skip(36).Take(32));
+            ECDsaSigner verifier = new ECDsaSigner();
+            verifier.Init(false, key.Public);
+            byte[] digest = HashAlgorithm.Sha256.ComputeHash(km.Take(signedLength).ToArray());
+            BigInteger r = new BigInteger(1, km.Skip(km.Length - 64).Take(32).Reverse().ToArray());
+            BigInteger s = new BigInteger(1, km.Skip(km.Length - 32).Reverse().ToArray());
+            Assert.True(verifier.VerifySignature(digest, r, s));
+        }
+
+        [Fact]
+        public void SavedKmDefOpensWithTheSameFieldsAndBuildsTheSameBinary()
+        {
+            KMConfigurationFile km = RsaKeyManifest();
+            km.platformRules = PlatformRules.ServerPlatform;
+            km.WorkingFilePath = PathOf("km.kmDef");
+            km.Save();
+            km.BuildNew(PathOf("before.bin"));
+
+            KMConfigurationFile read = (KMConfigurationFile)ConfigurationFile.ReadFromFile(PathOf("km.kmDef"), new List<Type> { typeof(KMConfigurationFile) });
+            read.BuildNew(PathOf("after.bin"));
+
+            Assert.False(km.Dirty);
+            Assert.False(read.Dirty);
+            Assert.Equal(new object[] { (byte)1, (byte)2, (byte)3, (byte)1, "bpm_pub.pem", (byte)1 }, new object[] { read.kmID, read.kmRevision, read.kmSVN, read.structVersion, read.KeyEntries[0].Filename, read.KeyEntries[0].Usage });
+            Assert.True(read.kmSigKeyType == KmSignatureKeyType.RSA && read.kmSigScheme == KmSignatureScheme.RSASSA && read.KeyEntries[0].Hash == HashAlgorithm.Sha256);
+            Assert.Equal(PlatformRules.ServerPlatform, read.platformRules);
+            Assert.Equal(File.ReadAllBytes(PathOf("before.bin")), File.ReadAllBytes(PathOf("after.bin")));
+        }
+
+        [Fact]
+        public void BuildErrorsAreReportedAndNothingIsWritten()
+        {
+            var cases = new List<Tuple<Action<KMConfigurationFile>, string>>
+            {
+                Tuple.Create<Action<KMConfigurationFile>, string>(km => km.KeyEntries.Clear(), "BPM Key file is not set!"),
+                Tuple.Create<Action<KMConfigurationFile>, string>(km => km.KeyEntries.Add(new KeyEntry(1, HashAlgorithm.Sha256, "bpm_pub.pem")), "There are multiple BPM keys set"),
+                Tuple.Create<Action<KMConfigurationFile>, string>(km => km.kmSigScheme = KmSignatureScheme.NONE, "Signature Scheme is not set!"),
+                Tuple.Create<Action<KMConfigurationFile>, string>(km => km.kmSigPubKeyFilename = "missing.pem", "KM Public Key file does not exist!"),
+                Tuple.Create<Action<KMConfigurationFile>, string>(km => km.kmSigPrivateKeyFilename = "missing.pem", "KM Private Key file does not exist!"),
+                Tuple.Create<Action<KMConfigurationFile>, string>(km => km.kmSigKeySize = 3072, "Signature key size does not match"),
+            };
+            foreach (var c in cases)
+            {
+                KMConfigurationFile km = RsaKeyManifest();
+                c.Item1(km);
+                Assert.StartsWith(c.Item2, Assert.Throws<BpmGen2Exception>(() => km.BuildNew(PathOf("km.bin"))).Message);
+                Assert.False(File.Exists(PathOf("km.bin")));
+            }
+        }
+    }
+}
