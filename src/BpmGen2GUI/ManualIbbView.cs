@@ -51,10 +51,13 @@ namespace BpmGen2GUI
             AcceptButton = btnOk;
             CancelButton = btnCancel;
 
-            dgvSegments.DataBindingComplete += (s, e) =>
+            dgvSegments.CellFormatting += (s, e) =>
             {
-                dgvSegments.Columns["Addr"].DefaultCellStyle.Format = "X8";
-                dgvSegments.Columns["Size"].DefaultCellStyle.Format = "X8";
+                if (e.Value is uint)
+                {
+                    e.Value = ((uint)e.Value).ToString("X8");
+                    e.FormattingApplied = true;
+                }
             };
             dgvSegments.DataSource = segments;
         }
