@@ -15,7 +15,7 @@ namespace GalnoRex
                 Assembly bpgAssembly = Assembly.GetExecutingAssembly();
                 bpgCompanyTitle = ((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(bpgAssembly, typeof(AssemblyCompanyAttribute), false)).Company;
                 bpgAppTitle = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(bpgAssembly, typeof(AssemblyTitleAttribute), false)).Title;
-                strCommonAppData = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + @"\" + bpgCompanyTitle + @"\" + bpgAppTitle;
+                strCommonAppData = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), bpgCompanyTitle, bpgAppTitle);
                 return strCommonAppData;
             }
         }

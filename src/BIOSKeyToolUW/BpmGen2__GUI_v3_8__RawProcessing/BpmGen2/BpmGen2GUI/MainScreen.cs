@@ -996,7 +996,11 @@ namespace BpmGen2GUI
       {
          try
          {
-            System.Diagnostics.Process.Start(ErrorLog.LogFilePath);
+            // Mono's shell execute of a document never reaches the desktop's handler: hand it to xdg-open there
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+               System.Diagnostics.Process.Start("xdg-open", "\"" + ErrorLog.LogFilePath + "\"");
+            else
+               System.Diagnostics.Process.Start(ErrorLog.LogFilePath);
          }
          catch (Exception ex)
          {
