@@ -56,6 +56,24 @@ namespace BpmGen2GUI.Tests
         }
 
         [Fact]
+        public void SignatureScreenShowsTheLoadedSignatureUnchanged()
+        {
+            SavedFile(d =>
+            {
+                d.Signature.KeyType = KmSignatureKeyType.ECC;
+                d.Signature.Scheme = KmSignatureScheme.SM2;
+                d.Signature.KeySize = 256;
+                d.Signature.HashAlg = HashAlgorithm.Sm3;
+            });
+            BPMConfigurationFile read = (BPMConfigurationFile)ConfigurationFile.ReadFromFile(PathOf("bpm.bpDef"), FileTypes);
+
+            new BPMScreen3().DisplayFile(read);
+
+            Assert.True(read.Data.Signature.Scheme == KmSignatureScheme.SM2 && read.Data.Signature.KeySize == 256);
+            Assert.Equal(HashAlgorithm.Sm3, read.Data.Signature.HashAlg);
+        }
+
+        [Fact]
         public void ParseAndValidationErrorsGiveTheirLineNumbers()
         {
             File.WriteAllText(PathOf("parse.bpDef"), "# FILEHEADER\nFileID:\t_WRONG__\n");
