@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace BpmGen2GUI
@@ -47,12 +48,10 @@ namespace BpmGen2GUI
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            FileDialog dialog = UseSaveFileDialog ? (FileDialog)new SaveFileDialog() : new OpenFileDialog();
-            dialog.Filter = HashFilters;
-            dialog.InitialDirectory = Global.ApplicationSettings.WorkingDirectory;
-            if (dialog.ShowDialog(this) == DialogResult.OK)
+            string file = UseSaveFileDialog ? Utilities.ChooseFileForSave(this, HashFilters, Path.GetFileName(bffFilename)) : Utilities.BrowseForFile(this, HashFilters);
+            if (file != null)
             {
-                bffFilename = Utilities.GetRelativePath(Global.ApplicationSettings.WorkingDirectory, dialog.FileName);
+                bffFilename = Utilities.GetRelativePath(Global.ApplicationSettings.WorkingDirectory, file);
             }
         }
     }
