@@ -10,6 +10,7 @@ using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Crypto.Signers;
 using Org.BouncyCastle.OpenSsl;
 using Org.BouncyCastle.Security;
+using Org.BouncyCastle.Utilities;
 using Xunit;
 using BigInteger = Org.BouncyCastle.Math.BigInteger;
 
@@ -65,40 +66,48 @@ namespace BpmGen2GUI.Tests
         }
 
         [Fact]
-        public void EcdsaKeyManifestIsBuiltAndSigned()
+        public void EcdsaKeyManifestHasFullWidthFieldsAndIsSigned()
         {
-            ECKeyPairGenerator generator = new ECKeyPairGenerator();
-            generator.Init(new ECKeyGenerationParameters(SecObjectIdentifiers.SecP256r1, new SecureRandom()));
-            AsymmetricCipherKeyPair key;
-            do
-            {
-                key = generator.GenerateKeyPair();
-            }
-            while (((ECPublicKeyParameters)key.Public).Q.AffineXCoord.ToBigInteger().BitLength <= 248 || ((ECPublicKeyParameters)key.Public).Q.AffineYCoord.ToBigInteger().BitLength <= 248);
-            WritePem("km_pri.pem", key.Private);
-            WritePem("km_pub.pem", key.Public);
-            File.WriteAllBytes(PathOf("bpm.hash"), Enumerable.Range(0, 32).Select(i => (byte)i).ToArray());
+            // A fixed P-256 key whose X coordinate begins with a zero byte: the KM key, and the BPM key whose hash the KM holds.
+            ECPrivateKeyParameters key = new ECPrivateKeyParameters("EC", new BigInteger("e98cf6e86ef59ff8ae8a21d1bf5fb36fd24bc9179808dbe32aa51bc561b3dc7e", 16), SecObjectIdentifiers.SecP256r1);
+            ECPublicKeyParameters publicKey = new ECPublicKeyParameters("EC", key.Parameters.G.Multiply(key.D).Normalize(), SecObjectIdentifiers.SecP256r1);
+            WritePem("km_pri.pem", key);
+            WritePem("km_pub.pem", publicKey);
             KMConfigurationFile file = new KMConfigurationFile { kmSigKeyType = KmSignatureKeyType.ECC, kmSigScheme = KmSignatureScheme.ECDSA, kmSigKeySize = 256, kmSigPubKeyFilename = "km_pub.pem", kmSigPrivateKeyFilename = "km_pri.pem" };
-            file.KeyEntries.Add(new KeyEntry(1, HashAlgorithm.Sha256, "bpm.hash"));
+            file.KeyEntries.Add(new KeyEntry(1, HashAlgorithm.Sha256, "km_pub.pem"));
 
-            // The KM keeps r and s without leading zero bytes: build until both take 32 bytes.
-            byte[] km;
-            int signedLength;
-            do
-            {
-                file.BuildNew(PathOf("km.bin"));
-                km = File.ReadAllBytes(PathOf("km.bin"));
-                signedLength = BitConverter.ToUInt16(km, 12);
-            }
-            while (km.Length - signedLength != 3 + 3 + 64 + 2 + 5 + 64);
+            file.BuildNew(PathOf("km.bin"));
 
-            Assert.Equal(Enumerable.Range(0, 32).Select(i => (byte)i), km.Skip(36).Take(32));
+            byte[] km = File.ReadAllBytes(PathOf("km.bin"));
+            int signedLength = BitConverter.ToUInt16(km, 12);
+            Assert.Equal(3 + 3 + 64 + 2 + 5 + 64, km.Length - signedLength);
+            byte[] x = BigIntegers.AsUnsignedByteArray(32, publicKey.Q.AffineXCoord.ToBigInteger()).Reverse().ToArray();
+            byte[] y = BigIntegers.AsUnsignedByteArray(32, publicKey.Q.AffineYCoord.ToBigInteger()).Reverse().ToArray();
+            Assert.Equal(0, x[31]);
+            Assert.Equal(HashAlgorithm.Sha256.ComputeHash(x.Concat(y).ToArray()), km.Skip(36).Take(32).ToArray());
             ECDsaSigner verifier = new ECDsaSigner();
-            verifier.Init(false, key.Public);
+            verifier.Init(false, publicKey);
             byte[] digest = HashAlgorithm.Sha256.ComputeHash(km.Take(signedLength).ToArray());
             BigInteger r = new BigInteger(1, km.Skip(km.Length - 64).Take(32).Reverse().ToArray());
             BigInteger s = new BigInteger(1, km.Skip(km.Length - 32).Reverse().ToArray());
             Assert.True(verifier.VerifySignature(digest, r, s));
+        }
+
+        [Fact]
+        public void StructVersion10KmDefOpensWithItsBpmKeyAndBuildsTheSameBinary()
+        {
+            KMConfigurationFile km = RsaKeyManifest();
+            km.structVersion = 0;
+            km.WorkingFilePath = PathOf("v10.kmDef");
+            km.Save();
+            km.BuildNew(PathOf("before.bin"));
+
+            MainScreen.Instance.OpenNewKMConfigurationFile();
+            MainScreen.Instance.OpenAndDisplayConfigurationFile(typeof(KMConfigurationFile), PathOf("v10.kmDef"));
+            ((KMConfigurationFile)MainScreen.Instance.CurrentFile).BuildNew(PathOf("after.bin"));
+
+            Assert.Equal("bpm_pub.pem", Find<BrowseForFile>(MainScreen.Instance, "bffBpmPubKey").bffFilename);
+            Assert.Equal(File.ReadAllBytes(PathOf("before.bin")), File.ReadAllBytes(PathOf("after.bin")));
         }
 
         [Fact]

@@ -659,12 +659,18 @@ namespace BpmGen2GUI
 
       if (this._file.structVersion < 1)
       {
-        this._file.KeyEntries.Clear();
+        if (!this.loadingFile)
+        {
+          this._file.KeyEntries.Clear();
+        }
         this.cmbKeyNum.Items.Clear();
         if(this.cmbKeyNum.Items.Count == 0)
         {
           this.cmbKeyNum.Items.Add(1);
-          this._file.KeyEntries.Add(new KeyEntry());
+          if (this._file.KeyEntries.Count == 0)
+          {
+            this._file.KeyEntries.Add(new KeyEntry());
+          }
         }
         this.cmbKeyNum.SelectedIndex = 0;
         this.cmbKeyNum.Enabled = false;
@@ -1280,7 +1286,7 @@ namespace BpmGen2GUI
     {
       if (cmbKeyNum.Items.Count > 0)
       {
-        if (this._file.structVersion >= 0x01)
+        if (this._file.structVersion >= 0x01 || this.loadingFile)
         {
           this.bffBpmPubKey.bffFilename = this._file.KeyEntries.ElementAt(this.cmbKeyNum.SelectedIndex).Filename;
           this.cmbBpmPubKeyHashAlg.SelectedItem = this._file.KeyEntries.ElementAt(this.cmbKeyNum.SelectedIndex).Hash;

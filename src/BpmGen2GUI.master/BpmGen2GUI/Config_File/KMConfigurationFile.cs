@@ -455,8 +455,8 @@ namespace BpmGen2GUI
                             needAlgo = true;
 
                             List<byte> bufList = new List<byte>();
-                            bufList.AddRange(q.Q.AffineXCoord.ToBigInteger().ToByteArrayUnsigned().Reverse());
-                            bufList.AddRange(q.Q.AffineYCoord.ToBigInteger().ToByteArrayUnsigned().Reverse());
+                            bufList.AddRange(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(q.Q.Curve.FieldSize / 8, q.Q.AffineXCoord.ToBigInteger()).Reverse());
+                            bufList.AddRange(Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(q.Q.Curve.FieldSize / 8, q.Q.AffineYCoord.ToBigInteger()).Reverse());
 
                             buf = bufList.ToArray();
 
@@ -965,8 +965,8 @@ namespace BpmGen2GUI
 						EccPublicKey eccKey = new EccPublicKey();
 						eccKey.Version = eccVersion;
 						eccKey.KeySize = (ushort)publicKeyParams.Q.Curve.FieldSize;
-						eccKey.Qx = publicKeyParams.Q.AffineXCoord.ToBigInteger().ToByteArrayUnsigned();
-						eccKey.Qy = publicKeyParams.Q.AffineYCoord.ToBigInteger().ToByteArrayUnsigned();
+						eccKey.Qx = Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(eccKey.KeySize / 8, publicKeyParams.Q.AffineXCoord.ToBigInteger());
+						eccKey.Qy = Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(eccKey.KeySize / 8, publicKeyParams.Q.AffineYCoord.ToBigInteger());
 						keySignature.Key = eccKey;
 
 						eccSig.KeySize = (ushort)publicKeyParams.Q.Curve.FieldSize;
@@ -1027,10 +1027,10 @@ namespace BpmGen2GUI
                             var sigS = asn1Seq[1] as DerInteger;
 
 							// Trim leading zeros off
-							eccSig.r = sigR.Value.ToByteArrayUnsigned();
+							eccSig.r = Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(eccSig.KeySize / 8, sigR.Value);
 
 							// Trim leading zeros off
-							eccSig.s = sigS.Value.ToByteArrayUnsigned();
+							eccSig.s = Org.BouncyCastle.Utilities.BigIntegers.AsUnsignedByteArray(eccSig.KeySize / 8, sigS.Value);
                         }
                     }
                     
