@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using BpmGen2GUI.Models;
 using GalnoRex.Crypto;
 using Xunit;
@@ -71,6 +72,37 @@ namespace BpmGen2GUI.Tests
 
             Assert.True(read.Data.Signature.Scheme == KmSignatureScheme.SM2 && read.Data.Signature.KeySize == 256);
             Assert.Equal(HashAlgorithm.Sm3, read.Data.Signature.HashAlg);
+        }
+
+        [Fact]
+        public void TxtColdBootSetShowsItsStoredHashAndEachSourceCanBeChosen()
+        {
+            SavedFile(d =>
+            {
+                d.Txte.TxtInclude = true;
+                d.Txte.TxtSegSource = BpmParams.TxtColdBootSetSourceEntry.UseBiosInfoTable.Value;
+                d.Txte.TxtSegHashAlgID = (ushort)TPM_ALG_ID.TPM_ALG_SHA384;
+                d.Ibbe[0].IbbFlags = 0x3;
+            });
+            string saved = File.ReadAllText(PathOf("bpm.bpDef"));
+            MainScreen.Instance.OpenAndDisplayConfigurationFile(typeof(BPMConfigurationFile), PathOf("bpm.bpDef"));
+            Click(MainScreen.Instance, "btnNextScreen");
+            Click(MainScreen.Instance, "btnPreviousScreen");
+            Click(MainScreen.Instance, "btnNextScreen");
+            BPMConfigurationFile file = (BPMConfigurationFile)MainScreen.Instance.CurrentFile;
+            ComboBox source = Find<ComboBox>(MainScreen.Instance, "cmbTxteColdBootSetSource");
+            ComboBox hash = Find<ComboBox>(MainScreen.Instance, "cmbTxteColdBootSetHashAlg");
+
+            Assert.Equal(HashAlgorithm.Sha384, hash.SelectedItem);
+            Assert.False(file.Dirty);
+            file.Save();
+            Assert.Equal(saved, File.ReadAllText(PathOf("bpm.bpDef")));
+
+            source.SelectedItem = BpmParams.TxtColdBootSetSourceEntry.UseIbbColdBootSet;
+            Assert.Equal(HashAlgorithm.Null, hash.SelectedItem);
+            source.SelectedItem = BpmParams.TxtColdBootSetSourceEntry.UseFitType7Records;
+            Assert.Equal(HashAlgorithm.Sha256, hash.SelectedItem);
+            Assert.Equal((ushort)TPM_ALG_ID.TPM_ALG_SHA256, file.Data.Txte.TxtSegHashAlgID);
         }
 
         [Fact]

@@ -1983,7 +1983,8 @@ namespace BpmGen2GUI
             else
             {
                 cmbTxteColdBootSetHashAlg.Enabled = true;
-                cmbTxteColdBootSetHashAlg.SelectedItem = HashAlgorithm.Sha256;
+                if (!updateAll)
+                    cmbTxteColdBootSetHashAlg.SelectedItem = HashAlgorithm.Sha256;
             }
         }
 
@@ -2173,7 +2174,7 @@ namespace BpmGen2GUI
 
         private void cmbTxteColdBootSetHashAlg_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (CurrentTxte != null)
+            if (CurrentTxte != null && cmbTxteColdBootSetHashAlg.SelectedItem != null)
             {
                 CurrentTxte.TxtSegHashAlgID = (ushort) (cmbTxteColdBootSetHashAlg.SelectedItem as HashAlgorithm).Id;
 
