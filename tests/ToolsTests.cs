@@ -51,13 +51,13 @@ namespace BpmGen2GUI.Tests
             File.WriteAllText(PathOf("abc.txt"), "abc");
             HashAFile form = new HashAFile();
             Find<ComboBox>(form, "cmbAlgorithm").SelectedIndex = 1;
-            Find<TextBox>(form, "tbFileToHash").Text = PathOf("abc.txt");
+            Find<TextBox>(form, "tbFileToHash").Text = "abc.txt";
 
             Click(form, "btnHash");
 
             string sha256 = "BA7816BF8F01CFEA414140DE5DAE2223B00361A396177A9CB410FF61F20015AD";
             Assert.Equal(sha256, Find<TextBox>(form, "tbHash").Text);
-            Assert.Equal(new object[] { 1, PathOf("abc.txt"), sha256 }, new object[] { Global.ApplicationSettings.HashAFile_Algorithm, Global.ApplicationSettings.HashAFile_FileToHash, Global.ApplicationSettings.HashAFile_Hash });
+            Assert.Equal(new object[] { 1, "abc.txt", sha256 }, new object[] { Global.ApplicationSettings.HashAFile_Algorithm, Global.ApplicationSettings.HashAFile_FileToHash, Global.ApplicationSettings.HashAFile_Hash });
         }
 
         [Fact]

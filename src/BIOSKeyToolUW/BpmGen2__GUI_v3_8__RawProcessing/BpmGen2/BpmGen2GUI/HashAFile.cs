@@ -62,7 +62,7 @@ namespace BpmGen2GUI
             try
             {
                 HashAlgorithm algorithm = (HashAlgorithm)cmbAlgorithm.SelectedItem;
-                tbHash.Text = Utilities.BinaryDataToString(algorithm.ComputeHash(File.ReadAllBytes(tbFileToHash.Text)));
+                tbHash.Text = Utilities.BinaryDataToString(algorithm.ComputeHash(File.ReadAllBytes(Utilities.GetAbsolutePathFromRelativePath(tbFileToHash.Text))));
 
                 Global.ApplicationSettings.HashAFile_Algorithm = cmbAlgorithm.SelectedIndex;
                 Global.ApplicationSettings.HashAFile_FileToHash = tbFileToHash.Text;
