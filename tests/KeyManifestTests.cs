@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using GalnoRex.Crypto;
+using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.GM;
 using Org.BouncyCastle.Asn1.Sec;
 using Org.BouncyCastle.Crypto;
 using Org.BouncyCastle.Crypto.Generators;
@@ -91,6 +93,39 @@ namespace BpmGen2GUI.Tests
             BigInteger r = new BigInteger(1, km.Skip(km.Length - 64).Take(32).Reverse().ToArray());
             BigInteger s = new BigInteger(1, km.Skip(km.Length - 32).Reverse().ToArray());
             Assert.True(verifier.VerifySignature(digest, r, s));
+        }
+
+        [Fact]
+        public void Sm2KeyManifestHoldsTheExternalSignature()
+        {
+            ECKeyPairGenerator generator = new ECKeyPairGenerator();
+            generator.Init(new ECKeyGenerationParameters(GMObjectIdentifiers.sm2p256v1, new SecureRandom()));
+            AsymmetricCipherKeyPair key = generator.GenerateKeyPair();
+            WritePem("km_pub.pem", key.Public);
+            KMConfigurationFile file = new KMConfigurationFile { kmSigKeyType = KmSignatureKeyType.ECC, kmSigScheme = KmSignatureScheme.SM2, kmSigKeySize = 256, kmSigHashAlg = HashAlgorithm.Sm3, kmSigPubKeyFilename = "km_pub.pem",
+                kmSigSource = KmSignatureSource.External, kmSigBatchFilename = "/bin/true", kmSigDataFilename = "data.bin", kmSigSigFilename = "sig.bin", kmExternalDataContext = KMConfigurationFile.KmBody };
+            file.KeyEntries.Add(new KeyEntry(1, HashAlgorithm.Sha256, "km_pub.pem"));
+
+            // The external signer's part: sign the data file that the first build writes, then build again.
+            File.WriteAllBytes(PathOf("data.bin"), new byte[0]);
+            for (int i = 0; i < 2; i++)
+            {
+                SM2Signer signer = new SM2Signer();
+                signer.Init(true, key.Private);
+                byte[] data = File.ReadAllBytes(PathOf("data.bin"));
+                signer.BlockUpdate(data, 0, data.Length);
+                File.WriteAllBytes(PathOf("sig.bin"), signer.GenerateSignature());
+                file.BuildNew(PathOf("km.bin"));
+            }
+
+            byte[] km = File.ReadAllBytes(PathOf("km.bin"));
+            int signedLength = BitConverter.ToUInt16(km, 12);
+            SM2Signer verifier = new SM2Signer();
+            verifier.Init(false, key.Public);
+            verifier.BlockUpdate(km, 0, signedLength);
+            DerInteger r = new DerInteger(new BigInteger(1, km.Skip(km.Length - 64).Take(32).Reverse().ToArray()));
+            DerInteger s = new DerInteger(new BigInteger(1, km.Skip(km.Length - 32).Reverse().ToArray()));
+            Assert.True(verifier.VerifySignature(new DerSequence(r, s).GetEncoded()));
         }
 
         [Fact]

@@ -1016,7 +1016,7 @@ namespace BpmGen2GUI
 
                     Console.WriteLine("Signature (ASN1): " + Utilities.BinaryDataToString(buf));
 
-                    if (this.kmSigScheme.Value != TPM_ALG_ID.TPM_ALG_SM2)
+                    if (this.kmSigScheme.Value != TPM_ALG_ID.TPM_ALG_SM2 || this.kmSigSource == KmSignatureSource.External)
 					{
                         using (Asn1InputStream asn1InputStream = new Asn1InputStream(buf))
                         {
