@@ -276,7 +276,7 @@ namespace BpmGen2GUI
             {
                 this.configuration.Scheme = this.cmbSignatureScheme.SelectedItem as KmSignatureScheme;
             }
-            else
+            else if (!this.updateNone)
             {
                 this.configuration.Scheme = KmSignatureScheme.NONE;
             }
@@ -292,7 +292,7 @@ namespace BpmGen2GUI
             {
                 this.configuration.KeySize = (int)this.cmbSignatureKeySize.SelectedItem;
             }
-            else
+            else if (!this.updateNone)
             {
                 this.configuration.KeySize = -1;
             }
@@ -359,7 +359,7 @@ namespace BpmGen2GUI
 
         private void UpdateScheme()
         {
-            KmSignatureScheme schemeProposal =  this.cmbSignatureScheme.SelectedItem as KmSignatureScheme;
+            KmSignatureScheme schemeProposal =  this.configuration.Scheme;
             List<KmSignatureScheme> newList = new List<KmSignatureScheme>();
             if (this.cmbSignatureKeyType.SelectedItem == KmSignatureKeyType.RSA)
             {
@@ -384,9 +384,7 @@ namespace BpmGen2GUI
 
         private void UpdateKeySize()
         {
-            int keySizeProposal = 0;
-            if (this.cmbSignatureKeySize.SelectedItem != null)
-                keySizeProposal = (int)this.cmbSignatureKeySize.SelectedItem;
+            int keySizeProposal = this.configuration.KeySize;
             List<int> newList = new List<int>();
             if (this.cmbSignatureKeyType.SelectedItem == KmSignatureKeyType.RSA)
             {
@@ -411,7 +409,7 @@ namespace BpmGen2GUI
 
         private void UpdateHashAlgorithm()
         {
-            HashAlgorithm proposal = this.cmbSignatureHashAlg.SelectedItem as HashAlgorithm;
+            HashAlgorithm proposal = this.configuration.HashAlg;
             List<HashAlgorithm> newList = new List<HashAlgorithm>();
 
             if (!(this.cmbSignatureScheme.SelectedItem == KmSignatureScheme.SM2 || (int)this.cmbSignatureKeySize.SelectedItem == 384))

@@ -67,8 +67,10 @@ namespace BpmGen2GUI.Tests
                 d.Signature.HashAlg = HashAlgorithm.Sm3;
             });
             BPMConfigurationFile read = (BPMConfigurationFile)ConfigurationFile.ReadFromFile(PathOf("bpm.bpDef"), FileTypes);
+            BPMScreen3 screen = new BPMScreen3();
+            screen.DisplayFile(new BPMConfigurationFile());
 
-            new BPMScreen3().DisplayFile(read);
+            screen.DisplayFile(read);
 
             Assert.True(read.Data.Signature.Scheme == KmSignatureScheme.SM2 && read.Data.Signature.KeySize == 256);
             Assert.Equal(HashAlgorithm.Sm3, read.Data.Signature.HashAlg);
