@@ -114,14 +114,20 @@ namespace BpmGen2GUI.Tests
             SavedFile(d => { });
             string[] lines = File.ReadAllLines(PathOf("bpm.bpDef"));
             int revocation = Array.FindIndex(lines, l => l.StartsWith(BpmParams.P_LABEL_BPM_REVOCATION));
+            int mchbar = Array.FindIndex(lines, l => l.StartsWith(BpmParams.P_LABEL_MCHBAR));
+            string[] wide = (string[])lines.Clone();
+            wide[mchbar] = BpmParams.P_LABEL_MCHBAR + ":\t0x100000000";
+            File.WriteAllLines(PathOf("wide.bpDef"), wide);
             lines[revocation] = BpmParams.P_LABEL_BPM_REVOCATION + ":\t16";
             File.WriteAllLines(PathOf("invalid.bpDef"), lines);
 
             Exception parse = Assert.Throws<TargetInvocationException>(() => ConfigurationFile.ReadFromFile(PathOf("parse.bpDef"), FileTypes)).InnerException;
             Exception invalid = Assert.Throws<TargetInvocationException>(() => ConfigurationFile.ReadFromFile(PathOf("invalid.bpDef"), FileTypes)).InnerException;
+            Exception tooWide = Assert.Throws<TargetInvocationException>(() => ConfigurationFile.ReadFromFile(PathOf("wide.bpDef"), FileTypes)).InnerException;
 
             Assert.Equal(2, Assert.IsType<BpmParams.FileParseException>(parse).Line);
             Assert.Equal(revocation + 1, Assert.IsType<BpmParams.ParameterValidationException>(invalid).Line);
+            Assert.Equal(mchbar + 1, Assert.IsType<BpmParams.ParameterValidationException>(tooWide).Line);
         }
 
         [Fact]

@@ -19,6 +19,9 @@ namespace BpmGen2GUI
         /// <param name="ex"></param>
         public static void HandleException(Form win, Exception ex, bool displayError = true)
         {
+            // Log Exception to file
+            ErrorLog.LogException(ex);
+
             if (displayError)
             {
                 win.Invoke((MethodInvoker)(() =>
@@ -48,9 +51,6 @@ namespace BpmGen2GUI
                      }
                  }));
             }
-
-            // Log Exception to file
-            ErrorLog.LogException(ex);
         }
 
         // Shorthand  for most common message box type
@@ -388,7 +388,7 @@ namespace BpmGen2GUI
                     id = TPM_ALG_ID.TPM_ALG_CFB;
                     break;
 
-                case "CDFD":
+                case "CTR":
                     id = TPM_ALG_ID.TPM_ALG_CTR;
                     break;
 
@@ -708,7 +708,7 @@ namespace BpmGen2GUI
             if (value.StartsWith("0x"))
             {
                 // Must be Hexdecimal Value
-                num = Convert.ToUInt32(value.Substring(2), 16);
+                num = Convert.ToUInt64(value.Substring(2), 16);
             }
             else
             {
