@@ -38,7 +38,7 @@ namespace LibSM3
         public static SM3_CTX Get_SM3_CTX()
         {
             SM3_CTX CTX = new SM3_CTX();
-            CTX.digest = new UInt32[SM3_CTX.DIGEST_SIZE_BYTES];
+            CTX.digest = new UInt32[SM3_CTX.DIGEST_SIZE_DWORDS];
             CTX.data = new Byte[SM3_CTX.SM3_BLOCK_SIZE];
             return CTX;
         }

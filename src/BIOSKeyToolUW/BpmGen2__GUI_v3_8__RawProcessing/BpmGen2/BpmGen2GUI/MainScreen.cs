@@ -1052,13 +1052,14 @@ namespace BpmGen2GUI
          byte[] pPrng = new byte[prngSize];
          int seedBits = 160;
          ippsPRNGInit(seedBits, pPrng);
-         byte[] seedBytes = new byte[4];
+         byte[] seedBytes = new byte[seedBits / 8];
          using (RandomNumberGenerator myRng = RandomNumberGenerator.Create())
          {
             myRng.GetBytes(seedBytes);
          }
-         int[] myRngIntAr = new int[1] { BitConverter.ToInt32(seedBytes, 0) & int.MaxValue };
-         ippsPRNGSetSeed(newBN(4, myRngIntAr), pPrng);
+         int[] myRngIntAr = new int[seedBits / 32];
+         Buffer.BlockCopy(seedBytes, 0, myRngIntAr, 0, seedBytes.Length);
+         ippsPRNGSetSeed(newBN(seedBytes.Length, myRngIntAr), pPrng);
          return pPrng;
       }
 
