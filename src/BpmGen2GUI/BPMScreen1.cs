@@ -256,16 +256,16 @@ namespace BpmGen2GUI
         {
             if (CurrentIbbSet != null)
             {
-                uint ff = CurrentIbbSet.IbbFlags;
+                uint flags = CurrentIbbSet.IbbFlags;
                 if (value)
                 {
-                    ff |= ((uint)1 << bit);
+                    flags |= ((uint)1 << bit);
                 }
                 else
                 {
-                    ff &= ~((uint)1 << bit);
+                    flags &= ~((uint)1 << bit);
                 }
-                CurrentIbbSet.IbbFlags = ff;
+                CurrentIbbSet.IbbFlags = flags;
             }
         }
 
@@ -760,10 +760,10 @@ namespace BpmGen2GUI
 
         private void tbObbGuid_TextChanged(object sender, EventArgs e)
         {
-            Guid gg;
-            if (Guid.TryParse(this.tbObbGuid.Text, out gg))
+            Guid guid;
+            if (Guid.TryParse(this.tbObbGuid.Text, out guid))
             {
-                this.CurrentIbbSet.obbGuidTable.GuidEntries.ElementAt(this.cmbObbEditGuid.SelectedIndex).ObbGuid = gg;
+                this.CurrentIbbSet.obbGuidTable.GuidEntries.ElementAt(this.cmbObbEditGuid.SelectedIndex).ObbGuid = guid;
                 this.tbObbGuid.ForeColor = Color.Black;
             }
             else

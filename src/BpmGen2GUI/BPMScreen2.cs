@@ -1891,7 +1891,7 @@ namespace BpmGen2GUI
 
             if (updateAll || modificationToPlatformRules)
             {
-                updateCmbTxteColdBootSetSource();
+                UpdateCmbTxteColdBootSetSource();
             }
             if (updateAll || modificationToColdBootSource)
             {
@@ -1960,7 +1960,7 @@ namespace BpmGen2GUI
             }
         }
 
-        private void updateCmbTxteColdBootSetSource()
+        private void UpdateCmbTxteColdBootSetSource()
         {
             if (MainScreen.Instance.SelectedPlatformRules != PlatformRules.None)
             {

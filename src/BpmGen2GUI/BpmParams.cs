@@ -268,7 +268,7 @@ namespace BpmGen2GUI
         private const string FORMAT_MARKER_NO_COMMENT        = "{0}\n";
         private const string FORMAT_LABEL_SIMPLE             = "{0}:\t{1}\n";
         private const string FORMAT_LABEL_HEX                = "{0}:\t0x{1:X}\n";
-        private const string FORMAT_LABEL_HEX6               = "{0}:\t0x{1:X16}\n";
+        private const string FORMAT_LABEL_HEX16              = "{0}:\t0x{1:X16}\n";
         private static List<string> IgnoreHeaders;
 
         // public data members
@@ -1136,8 +1136,8 @@ namespace BpmGen2GUI
                 sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_IBB_SET_TYPE, IbbSetType.TypeString );
                 sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_IBB_SET_INCLUDE, Include.ToString().ToUpper() );
                 sw.Write( FORMAT_LABEL_HEX, P_LABEL_PBET_VALUE, PBETValue );
-                sw.Write( FORMAT_LABEL_HEX6, P_LABEL_MCHBAR, IBB_MCHBAR );
-                sw.Write( FORMAT_LABEL_HEX6, P_LABEL_VTD_BAR, VTD_BAR );
+                sw.Write( FORMAT_LABEL_HEX16, P_LABEL_MCHBAR, IBB_MCHBAR );
+                sw.Write( FORMAT_LABEL_HEX16, P_LABEL_VTD_BAR, VTD_BAR );
                 sw.Write( FORMAT_LABEL_HEX, P_LABEL_DMAPROT_BASE0, DmaProtBase0 );
                 sw.Write( FORMAT_LABEL_HEX, P_LABEL_DMAPROT_LIMIT0, DmaProtLimit0 );
                 sw.Write( FORMAT_LABEL_HEX, P_LABEL_DMAPROT_BASE1, DmaProtBase1 );

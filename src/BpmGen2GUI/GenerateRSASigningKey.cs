@@ -54,47 +54,46 @@ namespace BpmGen2GUI
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
-				string text = this.textPrivateKeyFileName.Text;
-				string text2 = this.textPublicKeyFileName.Text;
+				string privateKeyFileName = this.textPrivateKeyFileName.Text;
+				string publicKeyFileName = this.textPublicKeyFileName.Text;
 				new sm2cpp.Class1();
-				string directoryName = Path.GetDirectoryName(this.textPrivateKeyFileName.Text);
-				string directoryName2 = Path.GetDirectoryName(this.textPublicKeyFileName.Text);
-				if (string.IsNullOrEmpty(directoryName) || string.IsNullOrEmpty(directoryName2))
+				string privateKeyDirectory = Path.GetDirectoryName(this.textPrivateKeyFileName.Text);
+				string publicKeyDirectory = Path.GetDirectoryName(this.textPublicKeyFileName.Text);
+				if (string.IsNullOrEmpty(privateKeyDirectory) || string.IsNullOrEmpty(publicKeyDirectory))
 				{
-					bool num = MessageBox.Show("There is no folder specified. Do you wish to use the working directory: '" + Global.ApplicationSettings.WorkingDirectory + "'? Select YES to use the working directory or NO to select a custom folder.", "Empty Folder", MessageBoxButtons.YesNo) == DialogResult.No;
-					if (num)
+					if (MessageBox.Show("There is no folder specified. Do you wish to use the working directory: '" + Global.ApplicationSettings.WorkingDirectory + "'? Select YES to use the working directory or NO to select a custom folder.", "Empty Folder", MessageBoxButtons.YesNo) == DialogResult.No)
 					{
 						return;
 					}
-					if (string.IsNullOrEmpty(directoryName))
+					if (string.IsNullOrEmpty(privateKeyDirectory))
 					{
-						text = Path.Combine(Global.ApplicationSettings.WorkingDirectory, text);
+						privateKeyFileName = Path.Combine(Global.ApplicationSettings.WorkingDirectory, privateKeyFileName);
 					}
-					if (string.IsNullOrEmpty(directoryName2))
+					if (string.IsNullOrEmpty(publicKeyDirectory))
 					{
-						text2 = Path.Combine(Global.ApplicationSettings.WorkingDirectory, text2);
+						publicKeyFileName = Path.Combine(Global.ApplicationSettings.WorkingDirectory, publicKeyFileName);
 					}
 				}
-				int num2 = 0;
-				int.TryParse(this.comboBoxKeySize.SelectedItem.ToString(), out num2);
+				int keySize = 0;
+				int.TryParse(this.comboBoxKeySize.SelectedItem.ToString(), out keySize);
 				X509Name subject = new X509Name("CN=Client Cert, C=NL");
 				RsaKeyPairGenerator rsaKeyPairGenerator = new RsaKeyPairGenerator();
-				rsaKeyPairGenerator.Init(new KeyGenerationParameters(new SecureRandom(), num2));
+				rsaKeyPairGenerator.Init(new KeyGenerationParameters(new SecureRandom(), keySize));
 				AsymmetricCipherKeyPair asymmetricCipherKeyPair = rsaKeyPairGenerator.GenerateKeyPair();
 				Pkcs10CertificationRequest pkcs10CertificationRequest = new Pkcs10CertificationRequest("SHA1WITHRSA", subject, asymmetricCipherKeyPair.Public, null, asymmetricCipherKeyPair.Private);
-				PemWriter pemWriter = new PemWriter(new StringWriter(new StringBuilder()));
-				pemWriter.WriteObject(pkcs10CertificationRequest);
-				pemWriter.Writer.Flush();
-				StringBuilder stringBuilder = new StringBuilder();
-				PemWriter pemWriter2 = new PemWriter(new StringWriter(stringBuilder));
-				pemWriter2.WriteObject(asymmetricCipherKeyPair.Private);
-				pemWriter.Writer.Flush();
-				File.WriteAllText(text, stringBuilder.ToString());
-				StringBuilder stringBuilder2 = new StringBuilder();
-				PemWriter pemWriter3 = new PemWriter(new StringWriter(stringBuilder2));
-				pemWriter3.WriteObject(asymmetricCipherKeyPair.Public);
-				pemWriter.Writer.Flush();
-				File.WriteAllText(text2, stringBuilder2.ToString());
+				PemWriter requestWriter = new PemWriter(new StringWriter(new StringBuilder()));
+				requestWriter.WriteObject(pkcs10CertificationRequest);
+				requestWriter.Writer.Flush();
+				StringBuilder privateKeyPem = new StringBuilder();
+				PemWriter privateKeyWriter = new PemWriter(new StringWriter(privateKeyPem));
+				privateKeyWriter.WriteObject(asymmetricCipherKeyPair.Private);
+				requestWriter.Writer.Flush();
+				File.WriteAllText(privateKeyFileName, privateKeyPem.ToString());
+				StringBuilder publicKeyPem = new StringBuilder();
+				PemWriter publicKeyWriter = new PemWriter(new StringWriter(publicKeyPem));
+				publicKeyWriter.WriteObject(asymmetricCipherKeyPair.Public);
+				requestWriter.Writer.Flush();
+				File.WriteAllText(publicKeyFileName, publicKeyPem.ToString());
 			}
 			finally
 			{
@@ -115,8 +114,7 @@ namespace BpmGen2GUI
 
 		private void CheckGenerateButtonState()
 		{
-			bool flag = !string.IsNullOrEmpty(this.textPrivateKeyFileName.Text) && !string.IsNullOrEmpty(this.textPublicKeyFileName.Text);
-			if (flag)
+			if (!string.IsNullOrEmpty(this.textPrivateKeyFileName.Text) && !string.IsNullOrEmpty(this.textPublicKeyFileName.Text))
 			{
 				this.buttonGenerate.Enabled = true;
 			}
@@ -132,8 +130,7 @@ namespace BpmGen2GUI
 			saveFileDialog.FileName = fileName;
 			saveFileDialog.Filter = "*.pem|*.pem";
 			saveFileDialog.InitialDirectory = Global.ApplicationSettings.WorkingDirectory;
-			bool flag = saveFileDialog.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				textBox.Text = saveFileDialog.FileName;
 			}
@@ -152,8 +149,7 @@ namespace BpmGen2GUI
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}

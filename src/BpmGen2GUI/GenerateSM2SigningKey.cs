@@ -29,7 +29,7 @@ namespace BpmGen2GUI
 			this.InitializeComponent();
 		}
 
-		private void GenerateRSAKey_Load(object sender, EventArgs e)
+		private void GenerateSM2Key_Load(object sender, EventArgs e)
 		{
 			base.CancelButton = this.buttonCancel;
 			base.AcceptButton = this.buttonGenerate;
@@ -41,28 +41,27 @@ namespace BpmGen2GUI
 			Cursor.Current = Cursors.WaitCursor;
 			try
 			{
-				string text = this.textPrivateKeyFileName.Text;
-				string text2 = this.textPublicKeyFileName.Text;
+				string privateKeyFileName = this.textPrivateKeyFileName.Text;
+				string publicKeyFileName = this.textPublicKeyFileName.Text;
 				sm2cpp.Class1 keyGenerator = new sm2cpp.Class1();
-				string directoryName = Path.GetDirectoryName(this.textPrivateKeyFileName.Text);
-				string directoryName2 = Path.GetDirectoryName(this.textPublicKeyFileName.Text);
-				if (string.IsNullOrEmpty(directoryName) || string.IsNullOrEmpty(directoryName2))
+				string privateKeyDirectory = Path.GetDirectoryName(this.textPrivateKeyFileName.Text);
+				string publicKeyDirectory = Path.GetDirectoryName(this.textPublicKeyFileName.Text);
+				if (string.IsNullOrEmpty(privateKeyDirectory) || string.IsNullOrEmpty(publicKeyDirectory))
 				{
-					bool num = MessageBox.Show("There is no folder specified. Do you wish to use the working directory: '" + Global.ApplicationSettings.WorkingDirectory + "'? Select YES to use the working directory or NO to select a custom folder.", "Empty Folder", MessageBoxButtons.YesNo) == DialogResult.No;
-					if (num)
+					if (MessageBox.Show("There is no folder specified. Do you wish to use the working directory: '" + Global.ApplicationSettings.WorkingDirectory + "'? Select YES to use the working directory or NO to select a custom folder.", "Empty Folder", MessageBoxButtons.YesNo) == DialogResult.No)
 					{
 						return;
 					}
-					if (string.IsNullOrEmpty(directoryName))
+					if (string.IsNullOrEmpty(privateKeyDirectory))
 					{
-						text = Path.Combine(Global.ApplicationSettings.WorkingDirectory, text);
+						privateKeyFileName = Path.Combine(Global.ApplicationSettings.WorkingDirectory, privateKeyFileName);
 					}
-					if (string.IsNullOrEmpty(directoryName2))
+					if (string.IsNullOrEmpty(publicKeyDirectory))
 					{
-						text2 = Path.Combine(Global.ApplicationSettings.WorkingDirectory, text2);
+						publicKeyFileName = Path.Combine(Global.ApplicationSettings.WorkingDirectory, publicKeyFileName);
 					}
 				}
-				keyGenerator.CreateKeys(text, text2);
+				keyGenerator.CreateKeys(privateKeyFileName, publicKeyFileName);
 			}
 			finally
 			{
@@ -83,8 +82,7 @@ namespace BpmGen2GUI
 
 		private void CheckGenerateButtonState()
 		{
-			bool flag = !string.IsNullOrEmpty(this.textPrivateKeyFileName.Text) && !string.IsNullOrEmpty(this.textPublicKeyFileName.Text);
-			if (flag)
+			if (!string.IsNullOrEmpty(this.textPrivateKeyFileName.Text) && !string.IsNullOrEmpty(this.textPublicKeyFileName.Text))
 			{
 				this.buttonGenerate.Enabled = true;
 			}
@@ -100,8 +98,7 @@ namespace BpmGen2GUI
 			saveFileDialog.FileName = fileName;
 			saveFileDialog.Filter = "*.pem|*.pem";
 			saveFileDialog.InitialDirectory = Global.ApplicationSettings.WorkingDirectory;
-			bool flag = saveFileDialog.ShowDialog() == DialogResult.OK;
-			if (flag)
+			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				textBox.Text = saveFileDialog.FileName;
 			}
@@ -120,8 +117,7 @@ namespace BpmGen2GUI
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.components != null;
-			if (flag)
+			if (disposing && this.components != null)
 			{
 				this.components.Dispose();
 			}
@@ -209,7 +205,7 @@ namespace BpmGen2GUI
 			base.Name = "GenerateSM2SigningKey";
 			base.StartPosition = FormStartPosition.CenterParent;
 			this.Text = "Generate SM2 Signing Key";
-			base.Load += new EventHandler(this.GenerateRSAKey_Load);
+			base.Load += new EventHandler(this.GenerateSM2Key_Load);
 			base.ResumeLayout(false);
 			base.PerformLayout();
 		}

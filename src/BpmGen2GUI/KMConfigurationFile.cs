@@ -251,9 +251,9 @@ namespace BpmGen2GUI
         }
         #endregion
 
-        private byte[] GetAsciiStringBytes(string theirStr)
+        private byte[] GetAsciiStringBytes(string asciiString)
         {
-            return Utilities.HexStringToByteArray(string.Join("", from c in theirStr select string.Format("{0:X2}", System.Convert.ToInt32(c))));
+            return Utilities.HexStringToByteArray(string.Join("", from c in asciiString select string.Format("{0:X2}", System.Convert.ToInt32(c))));
         }
 
         private static Org.BouncyCastle.Crypto.Parameters.ECPublicKeyParameters ReadEccPublicKeyParams(string pemFile)
@@ -396,7 +396,7 @@ namespace BpmGen2GUI
                     throw new BpmGen2Exception("Key \"" + absPath + "\" Public Key file does not exist", null);
                 }
 
-                byte[] reader = new byte[2];
+                byte[] header = new byte[2];
 
                 KeySource kSource = KeySource.Default;
 
@@ -422,8 +422,8 @@ namespace BpmGen2GUI
                     else
                     {
                         // If not a hash file, try to read as hex data from file
-                        openFile.BaseStream.Read(reader, 0, 2);
-                        if (reader[0] == 48 && reader[1] == 130)
+                        openFile.BaseStream.Read(header, 0, 2);
+                        if (header[0] == 48 && header[1] == 130)
                         {
                             kSource = KeySource.BinaryFile;
                         }
@@ -437,9 +437,9 @@ namespace BpmGen2GUI
                     try
                     {
                         // First, try to read as RSA PEM
-                        RsaKeyParameters reader2 = this.GetRsaPublicKeyParams(absPath);
+                        RsaKeyParameters rsaKey = this.GetRsaPublicKeyParams(absPath);
                         needAlgo = true;
-                        buf = reader2.Modulus.ToByteArrayUnsigned().Reverse().ToArray();
+                        buf = rsaKey.Modulus.ToByteArrayUnsigned().Reverse().ToArray();
                         readSuccess = true;
                     }
                     catch (Exception)
@@ -735,7 +735,7 @@ namespace BpmGen2GUI
 
         private bool SaveBuffer(byte[] buf, string file = null)
         {
-            bool exitFlag = false;
+            bool saved = false;
 
             if (string.IsNullOrEmpty(file))
             {
@@ -746,29 +746,29 @@ namespace BpmGen2GUI
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
                 {
                     File.WriteAllBytes(saveFileDialog.FileName, buf);
-                    exitFlag = true;
+                    saved = true;
                 }
             }
             else
             {
                 File.WriteAllBytes(file, buf);
-                exitFlag = true;
+                saved = true;
             }
 
-            return exitFlag;
+            return saved;
         }
 
         public void BuildNew(string file = null)
         {
-            bool flag = false;
+            bool bpmKeyFound = false;
 
             foreach (var entry in KeyEntries)
             {
                 if ((entry.Usage % 2) == 1)
                 {
-                    if (flag == false)
+                    if (bpmKeyFound == false)
                     {
-                        flag = true;
+                        bpmKeyFound = true;
                     }
                     else
                     {
@@ -777,7 +777,7 @@ namespace BpmGen2GUI
                 }
             }
 
-            if (flag == false)
+            if (bpmKeyFound == false)
             {
                 throw new BpmGen2Exception("BPM Key file is not set!", null);
             }

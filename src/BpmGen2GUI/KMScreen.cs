@@ -617,25 +617,25 @@ namespace BpmGen2GUI
         {
           this._file.Build();
         }
-        catch (BpmGen2Exception bgex1)
+        catch (BpmGen2Exception bgex)
         {
-          ErrorLog.LogException(bgex1);
-          String myErrorString = bgex1.Message;
-          if (bgex1.InnerException != null)
+          ErrorLog.LogException(bgex);
+          String errorString = bgex.Message;
+          if (bgex.InnerException != null)
           {
-            myErrorString = myErrorString + Environment.NewLine + Environment.NewLine + bgex1.InnerException.Message;
+            errorString = errorString + Environment.NewLine + Environment.NewLine + bgex.InnerException.Message;
           }
-          Utilities.DisplayErrorMessage(this, myErrorString);
+          Utilities.DisplayErrorMessage(this, errorString);
         }
-        catch (Exception ex1)
+        catch (Exception ex)
         {
-          ErrorLog.LogException(ex1);
-          String myErrorString = "An error occurred while the tool was attempting to generate the KM. You may have empty or invalid fields or file paths. " + Environment.NewLine + Environment.NewLine + ex1.Message;
-          if (ex1.InnerException != null)
+          ErrorLog.LogException(ex);
+          String errorString = "An error occurred while the tool was attempting to generate the KM. You may have empty or invalid fields or file paths. " + Environment.NewLine + Environment.NewLine + ex.Message;
+          if (ex.InnerException != null)
           {
-            myErrorString += ex1.InnerException.Message;
+            errorString += ex.InnerException.Message;
           }
-          Utilities.DisplayErrorMessage(this, myErrorString);
+          Utilities.DisplayErrorMessage(this, errorString);
         }
       }
     }
@@ -996,9 +996,9 @@ namespace BpmGen2GUI
         if (selectedKeySize != 0 && this.cmbKMSignatureKeySize.Items.Contains(selectedKeySize))
         {
           // Have to do this to get the wanted type conversions to properly work out (so the proper index off of the .Equals happens)
-          foreach (object hash in this.cmbKMSignatureKeySize.Items)
+          foreach (object keySize in this.cmbKMSignatureKeySize.Items)
           {
-            if ((Int32)hash == selectedKeySize)
+            if ((Int32)keySize == selectedKeySize)
             {
               this.cmbKMSignatureKeySize.SelectedItem = selectedKeySize;
               break;

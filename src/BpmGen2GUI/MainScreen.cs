@@ -31,8 +31,8 @@ namespace BpmGen2GUI
       private const string cContextSensitiveHelp_PlatformRules = "PlatformRules.rtf";
       private const string cContextSensitiveHelp_StructVersion = "StructVersion.rtf";
       private const string cBpmGenFileName = "BPMGen2GUI Files";
-      private const byte StructVer_1_0 = 0x10;
-      private const byte StructVer_2_1 = 0x21;
+      private const byte STRUCTVER_1_0 = 0x10;
+      private const byte STRUCTVER_2_1 = 0x21;
       private const byte STRUCTVER_2_2 = 0x22;
       private const byte STRUCTVER_2_3 = 0x23;
       private const byte STRUCTVER_2_4 = 0x24;
@@ -86,7 +86,7 @@ namespace BpmGen2GUI
       public static extern int ippsECCPPointInit(int keySizeBits, byte[] pPoint);
 
       [DllImport("ippcp.dll", EntryPoint = "ippsECCPGenKeyPair")]
-      public static extern int ippsECCPGenKeyPair(byte[] pPrivate, byte[] pPublic, byte[] pECC, [MarshalAs(UnmanagedType.FunctionPtr)] MyFunctionDelegate f, byte[] pRndParam);
+      public static extern int ippsECCPGenKeyPair(byte[] pPrivate, byte[] pPublic, byte[] pECC, [MarshalAs(UnmanagedType.FunctionPtr)] BitSupplierDelegate rndFunc, byte[] pRndParam);
 
       [DllImport("ippcp.dll", EntryPoint = "ippsPRNGen")]
       public static extern int ippsPRNGen(ref int pRand, int nBits, byte[] pCtx);
@@ -94,7 +94,7 @@ namespace BpmGen2GUI
       private delegate int CFuncDelegate(ref int a, int b, byte[] c);
 
       [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-      public delegate int MyFunctionDelegate(ref int a, int b, byte[] c);
+      public delegate int BitSupplierDelegate(ref int pRand, int nBits, byte[] pCtx);
 
       public MainScreen()
       {
@@ -115,8 +115,8 @@ namespace BpmGen2GUI
          cmbPlatformRules.Items.Add(PlatformRules.ClientPlatform);
          cmbPlatformRules.Items.Add(PlatformRules.ServerPlatform);
 
-         cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(StructVer_1_0));
-         cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(StructVer_2_1));
+         cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(STRUCTVER_1_0));
+         cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(STRUCTVER_2_1));
          cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(STRUCTVER_2_2));
          cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(STRUCTVER_2_3));
          cmbStructVersion.Items.Add(Utilities.StructVersionToDisplayString(STRUCTVER_2_4));

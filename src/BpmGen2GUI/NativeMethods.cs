@@ -5,7 +5,7 @@ namespace BpmGen2GUI
 {
     internal static class NativeMethods
     {
-        public delegate int CenterMessageCallBackDelegate(int message, int widthParam, int lengthParam);
+        public delegate int CenterMessageCallBackDelegate(int message, int wParam, int lParam);
 
         [StructLayout(LayoutKind.Sequential)]
         public struct RECT

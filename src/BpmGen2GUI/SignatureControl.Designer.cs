@@ -33,7 +33,7 @@ namespace BpmGen2GUI
         private void InitializeComponent()
         {
             this.tblKMSignature = new System.Windows.Forms.TableLayoutPanel();
-            this.gpExternalSigninig = new System.Windows.Forms.GroupBox();
+            this.gpExternalSigning = new System.Windows.Forms.GroupBox();
             this.tblExternalSigning = new System.Windows.Forms.TableLayoutPanel();
             this.tableLayoutPanel3 = new System.Windows.Forms.TableLayoutPanel();
             this.cmbDataFileContent = new System.Windows.Forms.ComboBox();
@@ -57,7 +57,7 @@ namespace BpmGen2GUI
             this.gpKMSignatureHashAlg = new System.Windows.Forms.GroupBox();
             this.cmbSignatureHashAlg = new System.Windows.Forms.ComboBox();
             this.tblKMSignature.SuspendLayout();
-            this.gpExternalSigninig.SuspendLayout();
+            this.gpExternalSigning.SuspendLayout();
             this.tblExternalSigning.SuspendLayout();
             this.tableLayoutPanel3.SuspendLayout();
             this.gpPublicKey.SuspendLayout();
@@ -74,7 +74,7 @@ namespace BpmGen2GUI
             // 
             this.tblKMSignature.ColumnCount = 1;
             this.tblKMSignature.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.tblKMSignature.Controls.Add(this.gpExternalSigninig, 0, 3);
+            this.tblKMSignature.Controls.Add(this.gpExternalSigning, 0, 3);
             this.tblKMSignature.Controls.Add(this.gpPublicKey, 0, 1);
             this.tblKMSignature.Controls.Add(this.gpPrivateKey, 0, 2);
             this.tblKMSignature.Controls.Add(this.tableLayoutPanel1, 0, 0);
@@ -90,16 +90,16 @@ namespace BpmGen2GUI
             this.tblKMSignature.Size = new System.Drawing.Size(563, 316);
             this.tblKMSignature.TabIndex = 0;
             // 
-            // gpExternalSigninig
+            // gpExternalSigning
             // 
-            this.gpExternalSigninig.Controls.Add(this.tblExternalSigning);
-            this.gpExternalSigninig.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gpExternalSigninig.Location = new System.Drawing.Point(3, 161);
-            this.gpExternalSigninig.Name = "gpExternalSigninig";
-            this.gpExternalSigninig.Size = new System.Drawing.Size(557, 152);
-            this.gpExternalSigninig.TabIndex = 8;
-            this.gpExternalSigninig.TabStop = false;
-            this.gpExternalSigninig.Text = "External Signing";
+            this.gpExternalSigning.Controls.Add(this.tblExternalSigning);
+            this.gpExternalSigning.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gpExternalSigning.Location = new System.Drawing.Point(3, 161);
+            this.gpExternalSigning.Name = "gpExternalSigning";
+            this.gpExternalSigning.Size = new System.Drawing.Size(557, 152);
+            this.gpExternalSigning.TabIndex = 8;
+            this.gpExternalSigning.TabStop = false;
+            this.gpExternalSigning.Text = "External Signing";
             // 
             // tblExternalSigning
             // 
@@ -396,7 +396,7 @@ namespace BpmGen2GUI
             this.Name = "SignatureControl";
             this.Size = new System.Drawing.Size(563, 316);
             this.tblKMSignature.ResumeLayout(false);
-            this.gpExternalSigninig.ResumeLayout(false);
+            this.gpExternalSigning.ResumeLayout(false);
             this.tblExternalSigning.ResumeLayout(false);
             this.tableLayoutPanel3.ResumeLayout(false);
             this.tableLayoutPanel3.PerformLayout();
@@ -419,7 +419,7 @@ namespace BpmGen2GUI
         private BrowseForFile bffPublicKey;
         private System.Windows.Forms.GroupBox gpPrivateKey;
         private BrowseForFile bffPrivateKey;
-        private System.Windows.Forms.GroupBox gpExternalSigninig;
+        private System.Windows.Forms.GroupBox gpExternalSigning;
         private System.Windows.Forms.TableLayoutPanel tblExternalSigning;
         private BrowseForFile bffBatchFile;
         private BrowseForFile bffDataFile;

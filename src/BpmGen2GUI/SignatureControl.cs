@@ -195,7 +195,7 @@ namespace BpmGen2GUI
 
         public void SetExternalSigningHelpFile(string path)
         {
-            SetLocalContextSensitiveHelp(this.gpExternalSigninig, path);
+            SetLocalContextSensitiveHelp(this.gpExternalSigning, path);
         }
 
         private void SetLocalContextSensitiveHelp(Control mainControl, string file)
@@ -448,12 +448,12 @@ namespace BpmGen2GUI
                 if (this.configuration.Source == KmSignatureSource.Internal)
                 {
                     this.gpPrivateKey.Enabled = true;
-                    this.gpExternalSigninig.Enabled = false;
+                    this.gpExternalSigning.Enabled = false;
                 }
                 else
                 {
                     this.gpPrivateKey.Enabled = false;
-                    this.gpExternalSigninig.Enabled = true;
+                    this.gpExternalSigning.Enabled = true;
                 }
             }
         }

@@ -808,7 +808,7 @@ namespace BpmGen2GUI
                     NativeMethods.GetCurrentThreadId());
             }
 
-            private int CenterDialogCallBack(int message, int widthParam, int lengthParam)
+            private int CenterDialogCallBack(int message, int wParam, int lParam)
             {
                 if (message == NativeMethods.HCBT_ACTIVATE)
                 {
@@ -818,7 +818,7 @@ namespace BpmGen2GUI
 
                     // Get the dimensions of the new Dialog box.
                     NativeMethods.RECT winBoxRect;
-                    NativeMethods.GetWindowRect(new IntPtr(widthParam), out winBoxRect);
+                    NativeMethods.GetWindowRect(new IntPtr(wParam), out winBoxRect);
 
                     // calculate the new reposition relative to this form's Parent.
                     int left = parentRect.Left + ((parentRect.Right - parentRect.Left) / 2) - ((winBoxRect.Right - winBoxRect.Left) / 2);
@@ -826,7 +826,7 @@ namespace BpmGen2GUI
 
                     // Reposition it to a new form.
                     NativeMethods.SetWindowPos(
-                        widthParam,             // handle to window
+                        wParam,                 // handle to window
                         NativeMethods.HWND_TOP, // placement-order handle
                         left,                   // horizontal position
                         top,                    // vertical position
