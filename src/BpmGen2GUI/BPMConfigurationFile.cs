@@ -112,9 +112,7 @@ namespace BpmGen2GUI
 
 			get
 			{
-				string tmpStr;
-				tmpStr = Data.WriteToString();
-				return (_lastSaved != tmpStr);
+				return (_lastSaved != Data.WriteToString());
 			}
 		}
 		#endregion

@@ -1655,8 +1655,6 @@ namespace BpmGen2GUI
             {
                 _file = file as BPMConfigurationFile;
 
-                BpmParams param = CurrentBpmParams;
-
                 updateNone = true;
 
                 cbTxteInclude.Checked = CurrentTxte.TxtInclude;

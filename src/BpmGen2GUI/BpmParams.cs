@@ -369,8 +369,7 @@ namespace BpmGen2GUI
         public static BpmParams ReadFromFile( string file )
         {
             using( StreamReader sr = new StreamReader( file ) ) {
-                BpmParams bp = ReadFromStream( sr );
-                return bp;
+                return ReadFromStream( sr );
             }
         }
         
@@ -407,8 +406,8 @@ namespace BpmGen2GUI
             sw.Write( FORMAT_MARKER, MARKER_SIG );
             sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_SOURCE, Signature.Source );
             sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_HASHALG, AlgTableEntry.GetAlgString( Signature.HashAlg.Id, 0 ) );
-            sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_KEYTYPE, AlgTableEntry.GetAlgString( (TPM_ALG_ID) Signature.KeyType.Value, 0 ) );
-            sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_SCHEME, AlgTableEntry.GetAlgString( (TPM_ALG_ID) Signature.Scheme.Value, 0 ) );
+            sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_KEYTYPE, AlgTableEntry.GetAlgString( Signature.KeyType.Value, 0 ) );
+            sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_SCHEME, AlgTableEntry.GetAlgString( Signature.Scheme.Value, 0 ) );
             sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMKEY_SIZE, Signature.KeySize );
             sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_PUBKEY, Signature.PublicKeyFilename );
             sw.Write( FORMAT_LABEL_SIMPLE, P_LABEL_BPMSIG_PRIVKEY, Signature.PrivateKeyFilename );
@@ -450,7 +449,7 @@ namespace BpmGen2GUI
                     minorRev = false;
                     if( line.StartsWith( MARKER_MINOR_VERSION ) ) {
                         FileParam version = FileParam.Parse( line );
-                        if( (Int32)Convert.ToInt32( version.Value ) > 1 ) {
+                        if( Convert.ToInt32( version.Value ) > 1 ) {
                             minorRev = true;
                             continue;
                         }
@@ -458,7 +457,6 @@ namespace BpmGen2GUI
                     }
                     currentSection = line;
                     if( currentSection == MARKER_IBB_SET ) {
-                        currentIbbSet = null;
                         currentIbbSet = new IbbSetParams();
                     }
                     else if( currentSection == MARKER_PCDE_TPM1 ) {
@@ -690,22 +688,22 @@ namespace BpmGen2GUI
                     BpmStructVersion = (Byte) StringToNumber( param.Value );
                     switch( BpmStructVersion ) {
                         case 0x10:
-                            BpmStructVersion = (Byte) 0;
+                            BpmStructVersion = 0;
                             break;
                         case 0x21:
-                            BpmStructVersion = (Byte) 1;
+                            BpmStructVersion = 1;
                             break;
                         case 0x22:
-                            BpmStructVersion = (Byte) 2;
+                            BpmStructVersion = 2;
                             break;
                         case 0x23:
-                            BpmStructVersion = (Byte) 3;
+                            BpmStructVersion = 3;
                             break;
                         case 0x24:
-                            BpmStructVersion = (Byte) 4;
+                            BpmStructVersion = 4;
                             break;
                         default:
-                            BpmStructVersion = (Byte) 5;
+                            BpmStructVersion = 5;
                             break;
                     }
                     break;
@@ -1233,14 +1231,14 @@ namespace BpmGen2GUI
                         ValidateParam( param.Name, lineNumber, IbbFlags, RANGE_MIN_IBB_FLAGS, RANGE_MAX_IBB_FLAGS );
                         break;
                     case P_LABEL_IBB_HASH_ALG:
-                        IbbHashAlgID = (UInt16)(TPM_ALG_ID)AlgTableEntry.GetAlgId(param.Value, lineNumber);
+                        IbbHashAlgID = (UInt16)AlgTableEntry.GetAlgId(param.Value, lineNumber);
                         break;
                     case P_LABEL_IBB_ENTRY:
                         IbbEntry = (UInt32) StringToNumber( param.Value );
                         ValidateParam( param.Name, lineNumber, IbbEntry, RANGE_MIN_IBB_ENTRY, RANGE_MAX_IBB_ENTRY );
                         break;
                     case P_LABEL_POSTIBB_HASHALG:
-                        PostIbbHashAlgID = (UInt16)(TPM_ALG_ID)AlgTableEntry.GetAlgId( param.Value, lineNumber );
+                        PostIbbHashAlgID = (UInt16)AlgTableEntry.GetAlgId( param.Value, lineNumber );
                         break;
                     case P_LABEL_POSTIBB_HASHSOURCE:
                         PostIBBHashSource = param.Value;
@@ -1502,7 +1500,7 @@ namespace BpmGen2GUI
                         TxtSegGuid = param.Value;
                         break;
                     case P_LABEL_TXTSEG_HASHALG:
-                        TxtSegHashAlgID = (UInt16)(TPM_ALG_ID)BpmParams.AlgTableEntry.GetAlgId( param.Value, lineNumber );
+                        TxtSegHashAlgID = (UInt16)BpmParams.AlgTableEntry.GetAlgId( param.Value, lineNumber );
                         break;
                     default:
                         DialogResult result = MessageBox.Show( "Unexpected TXT Set parameter: \"" + param.Name + "\" LINE# " + lineNumber.ToString() + "\nPress OK to ignore this parameter and continue. Press CANCEL to abort.", "Unexpected Parameter", MessageBoxButtons.OKCancel );

@@ -379,7 +379,7 @@ namespace BpmGen2GUI
         _file.kmExternalDataContext = cmbKmDataContext.SelectedItem.ToString();
       }
 
-      this.tbNumKeys.Text = Convert.ToInt32((int)this._file.KeyCount).ToString();
+      this.tbNumKeys.Text = this._file.KeyCount.ToString();
       this.loadingFile = false;
     }
 
@@ -1048,7 +1048,7 @@ namespace BpmGen2GUI
         if (this.cmbKeyNum.Items.Count < 8)
         {
           this.cmbKeyNum.Items.Add(cmbKeyNum.Items.Count + 1);
-          this._file.KeyEntries.Add(new KeyEntry((byte)0, (HashAlgorithm)HashAlgorithm.Sha256, ""));
+          this._file.KeyEntries.Add(new KeyEntry(0, HashAlgorithm.Sha256, ""));
           this.cmbKeyNum.SelectedIndex = cmbKeyNum.Items.Count - 1;
           this.btnDelKey.Enabled = true;
 
@@ -1100,7 +1100,7 @@ namespace BpmGen2GUI
     private void UpdateKeyCount()
     {
       tbNumKeys.Text = cmbKeyNum.Items.Count.ToString();
-      this._file.KeyCount = (Byte)cmbKeyNum.Items.Count;
+      this._file.KeyCount = cmbKeyNum.Items.Count;
 
       if (cmbKeyNum.Items.Count > 0)
       {

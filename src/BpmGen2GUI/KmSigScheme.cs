@@ -7,7 +7,7 @@ namespace BpmGen2GUI {
         }
 
         public KmSignatureKeyType (TPM_ALG_ID v) {
-            Value = v; ;
+            Value = v;
         }
         public TPM_ALG_ID Value;
 
@@ -49,7 +49,7 @@ namespace BpmGen2GUI {
         }
 
         public KmSignatureScheme (TPM_ALG_ID v) {
-            Value = v; ;
+            Value = v;
         }
         public TPM_ALG_ID Value;
 

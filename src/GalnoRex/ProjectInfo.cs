@@ -9,14 +9,12 @@ namespace GalnoRex
         {
             get
             {
-                string strCommonAppData;
                 string bpgCompanyTitle;
                 string bpgAppTitle;
                 Assembly bpgAssembly = Assembly.GetExecutingAssembly();
                 bpgCompanyTitle = ((AssemblyCompanyAttribute)Attribute.GetCustomAttribute(bpgAssembly, typeof(AssemblyCompanyAttribute), false)).Company;
                 bpgAppTitle = ((AssemblyTitleAttribute)Attribute.GetCustomAttribute(bpgAssembly, typeof(AssemblyTitleAttribute), false)).Title;
-                strCommonAppData = System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), bpgCompanyTitle, bpgAppTitle);
-                return strCommonAppData;
+                return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), bpgCompanyTitle, bpgAppTitle);
             }
         }
     }
