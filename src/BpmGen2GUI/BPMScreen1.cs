@@ -42,25 +42,25 @@ namespace BpmGen2GUI
             SetLocalContextSensitiveHelp(this.gbIbbHashAlg, "IbbHashAlg.rtf");
             SetLocalContextSensitiveHelp(this.lblPostIbbHash, "PostIbbHash.rtf");
 
-            this.nudBpmRevision.Minimum = 0;
-            this.nudBpmRevision.Maximum = 255;
+            this.nudBpmRevision.Minimum = BpmParams.RANGE_MIN_BPM_REVISION;
+            this.nudBpmRevision.Maximum = BpmParams.RANGE_MAX_BPM_REVISION;
 
-            this.nudBpmSVN.Minimum = 0;
-            this.nudBpmSVN.Maximum = 15;
+            this.nudBpmSVN.Minimum = BpmParams.RANGE_MIN_BPM_REVOCATION;
+            this.nudBpmSVN.Maximum = BpmParams.RANGE_MAX_BPM_REVOCATION;
 
-            this.nudAcmSVN.Minimum = 0;
-            this.nudAcmSVN.Maximum = 15;
+            this.nudAcmSVN.Minimum = BpmParams.RANGE_MIN_ACM_REVOCATION;
+            this.nudAcmSVN.Maximum = BpmParams.RANGE_MAX_ACM_REVOCATION;
 
-            this.nudAdditionalNemPages.Minimum = 1;
-            this.nudAdditionalNemPages.Maximum = 1024;
+            this.nudAdditionalNemPages.Minimum = BpmParams.RANGE_MIN_NEM_PAGES;
+            this.nudAdditionalNemPages.Maximum = BpmParams.RANGE_MAX_NEM_PAGES;
 
-            this.nudIbbNumberOfSets.Minimum = 1;
-            this.nudIbbNumberOfSets.Maximum = 4;
+            this.nudIbbNumberOfSets.Minimum = BpmParams.RANGE_MIN_IBB_SETCOUNT;
+            this.nudIbbNumberOfSets.Maximum = BpmParams.RANGE_MAX_IBB_SETCOUNT;
             this.nudIbbNumberOfSets.ReadOnly = true;
             this.nudIbbNumberOfSets.Enabled = false;
 
-            this.nudIbbPbetValue.Minimum = 0;
-            this.nudIbbPbetValue.Maximum = 15;
+            this.nudIbbPbetValue.Minimum = BpmParams.RANGE_MIN_PBET_VALUE;
+            this.nudIbbPbetValue.Maximum = BpmParams.RANGE_MAX_PBET_VALUE;
 
             this.nudhIbbMchBar.Minimum = 0;
             this.nudhIbbMchBar.Maximum = uint.MaxValue;
@@ -351,7 +351,7 @@ namespace BpmGen2GUI
                 else
                     this.btnObbDel.Enabled = false;
 
-                if (CurrentIbbSet.obbGuidTable.GuidCount < 16)
+                if (CurrentIbbSet.obbGuidTable.GuidCount < BpmParams.OBB_MAX_GUIDS)
                     this.btnObbAdd.Enabled = true;
                 else
                     this.btnObbAdd.Enabled = false;
@@ -446,20 +446,20 @@ namespace BpmGen2GUI
                 || MainScreen.Instance.SelectedPlatformRules == PlatformRules.CnlClient
                 )
             {
-                this.nudhIbbEntryPoint.Minimum = (uint)0xFFFFFFC0;
+                this.nudhIbbEntryPoint.Minimum = BpmParams.RANGE_MIN_IBB_ENTRY_TOP_CACHE;
             }
             else if (
                 MainScreen.Instance.SelectedPlatformRules == PlatformRules.None
                 || (MainScreen.Instance.SelectedPlatformRules == PlatformRules.TglLkfClient)
                )
             {
-                this.nudhIbbEntryPoint.Minimum = 0;
+                this.nudhIbbEntryPoint.Minimum = BpmParams.RANGE_MIN_IBB_ENTRY;
             }
             else
             {
-                this.nudhIbbEntryPoint.Minimum = (uint)0xFFFF0000;
+                this.nudhIbbEntryPoint.Minimum = BpmParams.RANGE_MIN_IBB_ENTRY_TOP_64KB;
             }
-            this.nudhIbbEntryPoint.Maximum = (uint)0xFFFFFFFF;
+            this.nudhIbbEntryPoint.Maximum = BpmParams.RANGE_MAX_IBB_ENTRY;
         }
 
         private void SetVtdBar()
@@ -711,7 +711,7 @@ namespace BpmGen2GUI
             this.CurrentIbbSet.obbGuidTable.GuidEntries.Add(new BpmParams.ObbGuidData());
             this.CurrentIbbSet.obbGuidTable.GuidCount++;
 
-            if (this.CurrentIbbSet.obbGuidTable.GuidCount >= 16)
+            if (this.CurrentIbbSet.obbGuidTable.GuidCount >= BpmParams.OBB_MAX_GUIDS)
                 this.btnObbAdd.Enabled = false;
             
             this.tbObbNumGuids.Text = this.CurrentIbbSet.obbGuidTable.GuidCount.ToString();

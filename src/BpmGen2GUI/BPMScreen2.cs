@@ -165,31 +165,31 @@ namespace BpmGen2GUI
             cmbTxteExecutionProfile.Items.AddRange(BpmParams.TxtExecutionProfileEntry.All.ToArray());
             cmbTxteSecretsScrubbingPolicy.Items.AddRange(BpmParams.TxtSecretsScrubbingPolicyEntry.All.ToArray());
 
-            nudhTxteAcpiBaseOffset.Minimum = 0;
-            nudhTxteAcpiBaseOffset.Maximum = 0xFFFF;
+            nudhTxteAcpiBaseOffset.Minimum = BpmParams.RANGE_MIN_ACPI_BASE;
+            nudhTxteAcpiBaseOffset.Maximum = BpmParams.RANGE_MAX_ACPI_BASE;
 
-            nudhTxtePwrmBaseMmioOffset.Minimum = 0;
-            nudhTxtePwrmBaseMmioOffset.Maximum = 0xFFFFFFFF;
+            nudhTxtePwrmBaseMmioOffset.Minimum = BpmParams.RANGE_MIN_PWRM_BASE;
+            nudhTxtePwrmBaseMmioOffset.Maximum = BpmParams.RANGE_MAX_PWRM_BASE;
 
-            nudhCnbsBase.Minimum = 0;
-            nudhCnbsBase.Maximum = 0xFFFFFFFF;
+            nudhCnbsBase.Minimum = BpmParams.RANGE_MIN_CNBS_BASE;
+            nudhCnbsBase.Maximum = BpmParams.RANGE_MAX_CNBS_BASE;
             nudhCnbsBase.Value = 0xFF000000;
 
-            nudhCnbsSize.Minimum = 0;
-            nudhCnbsSize.Maximum = 0xFFFFFFFF;
+            nudhCnbsSize.Minimum = BpmParams.RANGE_MIN_CNBS_SIZE;
+            nudhCnbsSize.Maximum = BpmParams.RANGE_MAX_CNBS_SIZE;
             nudhCnbsSize.Value = 0x1000;
 
-            nudTxteMinutes.Minimum = 0;
-            nudTxteMinutes.Maximum = 10;
+            nudTxteMinutes.Minimum = BpmParams.RANGE_MIN_PD_MINUTES;
+            nudTxteMinutes.Maximum = BpmParams.RANGE_MAX_PD_MINUTES;
 
-            nudTxteSeconds.Minimum = 0;
-            nudTxteSeconds.Maximum = 600;
+            nudTxteSeconds.Minimum = BpmParams.RANGE_MIN_PD_SECONDS;
+            nudTxteSeconds.Maximum = BpmParams.RANGE_MAX_PD_SECONDS;
 
-            nudTxteRefTimeLocation0.Minimum = 14;
-            nudTxteRefTimeLocation0.Maximum = 127;
+            nudTxteRefTimeLocation0.Minimum = BpmParams.RANGE_MIN_PTT_CMOSOFFSET0;
+            nudTxteRefTimeLocation0.Maximum = BpmParams.RANGE_MAX_PTT_CMOSOFFSET0;
 
-            nudTxteRefTimeLocation1.Minimum = 14;
-            nudTxteRefTimeLocation1.Maximum = 127;
+            nudTxteRefTimeLocation1.Minimum = BpmParams.RANGE_MIN_PTT_CMOSOFFSET1;
+            nudTxteRefTimeLocation1.Maximum = BpmParams.RANGE_MAX_PTT_CMOSOFFSET1;
 
             cmbTxteColdBootSetSource.Items.AddRange(BpmParams.TxtColdBootSetSourceEntry.All.ToArray());
 
@@ -218,60 +218,60 @@ namespace BpmGen2GUI
             nudhMinSvn.Minimum = 0;
             nudhMinSvn.Maximum = 0xFF;
 
-            nudhPceCmosIndexRegisterAddr.Minimum = 0;
-            nudhPceCmosIndexRegisterAddr.Maximum = 0xFFFF;
+            nudhPceCmosIndexRegisterAddr.Minimum = BpmParams.RANGE_MIN_CMOS_INDEXREG;
+            nudhPceCmosIndexRegisterAddr.Maximum = BpmParams.RANGE_MAX_CMOS_INDEXREG;
 
-            nudhPceCmosDataRegisterAddr.Minimum = 0;
-            nudhPceCmosDataRegisterAddr.Maximum = 0xFFFF;
-
-
-            nudPceCmosBitFieldWidth.Minimum = 3;
-            nudPceCmosBitFieldWidth.Maximum = 0x20;
-
-            nudPceCmosStartingBitPosition.Minimum = 0;
-            nudPceCmosStartingBitPosition.Maximum = 0x1D;
-
-            nudPceCmosIndexOffset.Minimum = 0x0E;
-            nudPceCmosIndexOffset.Maximum = 0x7F;
+            nudhPceCmosDataRegisterAddr.Minimum = BpmParams.RANGE_MIN_CMOS_DATAREG;
+            nudhPceCmosDataRegisterAddr.Maximum = BpmParams.RANGE_MAX_CMOS_DATAREG;
 
 
-            nudhPceTpm12IndexHandle.Minimum = 0;
-            nudhPceTpm12IndexHandle.Maximum = 0xFFFFFFFF;
+            nudPceCmosBitFieldWidth.Minimum = BpmParams.RANGE_MIN_CMOS_BITFIELDWIDTH;
+            nudPceCmosBitFieldWidth.Maximum = BpmParams.RANGE_MAX_CMOS_BITFIELDWIDTH;
 
-            nudPceTpm12DataByteOffset.Minimum = 0;
-            nudPceTpm12DataByteOffset.Maximum = 0xFF;
+            nudPceCmosStartingBitPosition.Minimum = BpmParams.RANGE_MIN_CMOS_BITFIELDPOS;
+            nudPceCmosStartingBitPosition.Maximum = BpmParams.RANGE_MAX_CMOS_BITFIELDPOS;
 
-            nudPceTpm12FieldWidth.Minimum = 3;
-            nudPceTpm12FieldWidth.Maximum = 0x20;
-
-            nudPceTpm12StartingBitPosition.Minimum = 0;
-            nudPceTpm12StartingBitPosition.Maximum = 0x1D;
+            nudPceCmosIndexOffset.Minimum = BpmParams.RANGE_MIN_CMOS_INDEXOFFSET;
+            nudPceCmosIndexOffset.Maximum = BpmParams.RANGE_MAX_CMOS_INDEXOFFSET;
 
 
-            nudhPceTpm20IndexHandle.Minimum = 0;
-            nudhPceTpm20IndexHandle.Maximum = 0xFFFFFFFF;
+            nudhPceTpm12IndexHandle.Minimum = BpmParams.RANGE_MIN_TPM_INDEXHANDLE;
+            nudhPceTpm12IndexHandle.Maximum = BpmParams.RANGE_MAX_TPM_INDEXHANDLE;
 
-            nudPceTpm20DataByteOffset.Minimum = 0;
-            nudPceTpm20DataByteOffset.Maximum = 0xFF;
+            nudPceTpm12DataByteOffset.Minimum = BpmParams.RANGE_MIN_TPM_BYTEOFFSET;
+            nudPceTpm12DataByteOffset.Maximum = BpmParams.RANGE_MAX_TPM_BYTEOFFSET;
 
-            nudPceTpm20FieldWidth.Minimum = 3;
-            nudPceTpm20FieldWidth.Maximum = 0x20;
+            nudPceTpm12FieldWidth.Minimum = BpmParams.RANGE_MIN_TPM_BITFIELDWIDTH;
+            nudPceTpm12FieldWidth.Maximum = BpmParams.RANGE_MAX_TPM_BITFIELDWIDTH;
 
-            nudPceTpm20StartingBitPosition.Minimum = 0;
-            nudPceTpm20StartingBitPosition.Maximum = 0x1D;
+            nudPceTpm12StartingBitPosition.Minimum = BpmParams.RANGE_MIN_TPM_BITFIELDPOS;
+            nudPceTpm12StartingBitPosition.Maximum = BpmParams.RANGE_MAX_TPM_BITFIELDPOS;
 
 
-            nudhPceTpmPttIndexHandle.Minimum = 0;
-            nudhPceTpmPttIndexHandle.Maximum = 0xFFFFFFFF;
+            nudhPceTpm20IndexHandle.Minimum = BpmParams.RANGE_MIN_TPM_INDEXHANDLE;
+            nudhPceTpm20IndexHandle.Maximum = BpmParams.RANGE_MAX_TPM_INDEXHANDLE;
 
-            nudPceTpmPttDataByteOffset.Minimum = 0;
-            nudPceTpmPttDataByteOffset.Maximum = 0xFF;
+            nudPceTpm20DataByteOffset.Minimum = BpmParams.RANGE_MIN_TPM_BYTEOFFSET;
+            nudPceTpm20DataByteOffset.Maximum = BpmParams.RANGE_MAX_TPM_BYTEOFFSET;
 
-            nudPceTpmPttFieldWidth.Minimum = 3;
-            nudPceTpmPttFieldWidth.Maximum = 0x20;
+            nudPceTpm20FieldWidth.Minimum = BpmParams.RANGE_MIN_TPM_BITFIELDWIDTH;
+            nudPceTpm20FieldWidth.Maximum = BpmParams.RANGE_MAX_TPM_BITFIELDWIDTH;
 
-            nudPceTpmPttStartingBitPosition.Minimum = 0;
-            nudPceTpmPttStartingBitPosition.Maximum = 0x1D;
+            nudPceTpm20StartingBitPosition.Minimum = BpmParams.RANGE_MIN_TPM_BITFIELDPOS;
+            nudPceTpm20StartingBitPosition.Maximum = BpmParams.RANGE_MAX_TPM_BITFIELDPOS;
+
+
+            nudhPceTpmPttIndexHandle.Minimum = BpmParams.RANGE_MIN_TPM_INDEXHANDLE;
+            nudhPceTpmPttIndexHandle.Maximum = BpmParams.RANGE_MAX_TPM_INDEXHANDLE;
+
+            nudPceTpmPttDataByteOffset.Minimum = BpmParams.RANGE_MIN_TPM_BYTEOFFSET;
+            nudPceTpmPttDataByteOffset.Maximum = BpmParams.RANGE_MAX_TPM_BYTEOFFSET;
+
+            nudPceTpmPttFieldWidth.Minimum = BpmParams.RANGE_MIN_TPM_BITFIELDWIDTH;
+            nudPceTpmPttFieldWidth.Maximum = BpmParams.RANGE_MAX_TPM_BITFIELDWIDTH;
+
+            nudPceTpmPttStartingBitPosition.Minimum = BpmParams.RANGE_MIN_TPM_BITFIELDPOS;
+            nudPceTpmPttStartingBitPosition.Maximum = BpmParams.RANGE_MAX_TPM_BITFIELDPOS;
 
 
             // control that is dependent

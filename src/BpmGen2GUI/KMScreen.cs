@@ -1045,14 +1045,14 @@ namespace BpmGen2GUI
     {
       lock (this.addLock)
       {
-        if (this.cmbKeyNum.Items.Count < 8)
+        if (this.cmbKeyNum.Items.Count < KMConfigurationFile.MAX_KEYS)
         {
           this.cmbKeyNum.Items.Add(cmbKeyNum.Items.Count + 1);
           this._file.KeyEntries.Add(new KeyEntry(0, HashAlgorithm.Sha256, ""));
           this.cmbKeyNum.SelectedIndex = cmbKeyNum.Items.Count - 1;
           this.btnDelKey.Enabled = true;
 
-          if (this.cmbKeyNum.Items.Count >= 8)
+          if (this.cmbKeyNum.Items.Count >= KMConfigurationFile.MAX_KEYS)
           {
             this.btnAddKey.Enabled = false;
           }
@@ -1120,7 +1120,7 @@ namespace BpmGen2GUI
         {
           btnDelKey.Enabled = true;          
         }
-        if (this.cmbKeyNum.Items.Count < 8)
+        if (this.cmbKeyNum.Items.Count < KMConfigurationFile.MAX_KEYS)
         {
           btnAddKey.Enabled = true;
         }
