@@ -1,5 +1,3 @@
-using System.Security.Cryptography;
-
 namespace BpmGen2GUI
 {
     public class Global

@@ -1,8 +1,4 @@
 using System;
-using Org.BouncyCastle.Crypto.Parameters;
-using Org.BouncyCastle.Security;
-using Org.BouncyCastle.Crypto.Generators;
-using Org.BouncyCastle.Crypto;
 
 namespace BpmGen2GUI
 {

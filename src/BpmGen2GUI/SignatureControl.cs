@@ -4,8 +4,6 @@ namespace BpmGen2GUI
     using System.Linq;
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using System.CodeDom.Compiler;
-    using System.Drawing.Printing;
 
     public partial class SignatureControl : UserControl
     {

@@ -1,7 +1,3 @@
-using Org.BouncyCastle.Asn1.Cmp;
-using Org.BouncyCastle.Crypto.Digests;
-using System.Security.Cryptography;
-
 namespace BpmGen2GUI
 {
     public enum StructVer
