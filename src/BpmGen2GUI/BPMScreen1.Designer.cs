@@ -491,7 +491,7 @@ namespace BpmGen2GUI
             this.bffObbFile.AutoSize = true;
             this.bffObbFile.bffFilename = "";
             this.bffObbFile.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bffObbFile.HashFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|BAT Files(*.bat)|*.bat|DAT Files" +
+            this.bffObbFile.FileFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|BAT Files(*.bat)|*.bat|DAT Files" +
     "(*.dat)|*.dat|HASH Files(*.hash)|*.hash|SIG Files(*.sig)|*.sig|All Files (.*)|*." +
     "*";
             this.bffObbFile.lblFName = "Filename:";

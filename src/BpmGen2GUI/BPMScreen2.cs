@@ -1469,7 +1469,7 @@ namespace BpmGen2GUI
             // bffPcdeFile
             // 
             this.bffPcdeFile.bffFilename = "";
-            this.bffPcdeFile.HashFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|BAT Files(*.bat)|*.bat|DAT Files(*.d" +
+            this.bffPcdeFile.FileFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|BAT Files(*.bat)|*.bat|DAT Files(*.d" +
     "at)|*.dat|HASH Files(*.hash)|*.hash|SIG Files(*.sig)|*.sig|All Files (.*)|*.*";
             this.bffPcdeFile.lblFName = "Data File:";
             this.bffPcdeFile.Location = new System.Drawing.Point(3, 295);

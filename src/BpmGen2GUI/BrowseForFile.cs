@@ -42,13 +42,13 @@ namespace BpmGen2GUI
             set { tbFilename.Text = value; }
         }
 
-        public string HashFilters { get; set; }
+        public string FileFilters { get; set; }
 
         public bool UseSaveFileDialog { get; set; }
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            string file = UseSaveFileDialog ? Utilities.ChooseFileForSave(this, HashFilters, Path.GetFileName(bffFilename)) : Utilities.BrowseForFile(this, HashFilters);
+            string file = UseSaveFileDialog ? Utilities.ChooseFileForSave(this, FileFilters, Path.GetFileName(bffFilename)) : Utilities.BrowseForFile(this, FileFilters);
             if (file != null)
             {
                 bffFilename = Utilities.GetRelativePath(Global.ApplicationSettings.WorkingDirectory, file);

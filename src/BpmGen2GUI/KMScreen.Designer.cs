@@ -451,7 +451,7 @@ namespace BpmGen2GUI
       this.bffBpmPubKey.bffFilename = "filename path";
       this.tblBPMKeyAuthorized.SetColumnSpan(this.bffBpmPubKey, 6);
       this.bffBpmPubKey.Dock = System.Windows.Forms.DockStyle.Top;
-      this.bffBpmPubKey.HashFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|BAT Files(*.bat)|*.bat|DAT Files(*." +
+      this.bffBpmPubKey.FileFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|BAT Files(*.bat)|*.bat|DAT Files(*." +
     "dat)|*.dat|HASH Files(*.hash)|*.hash|SIG Files(*.sig)|*.sig|All Files (.*)|*.*";
       this.bffBpmPubKey.lblFName = "Filename";
       this.bffBpmPubKey.Location = new System.Drawing.Point(4, 33);
@@ -576,7 +576,7 @@ namespace BpmGen2GUI
       // 
       this.bffKMPublicKey.bffFilename = "filename path";
       this.bffKMPublicKey.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.bffKMPublicKey.HashFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
+      this.bffKMPublicKey.FileFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
       this.bffKMPublicKey.lblFName = "Filename";
       this.bffKMPublicKey.Location = new System.Drawing.Point(3, 16);
       this.bffKMPublicKey.Margin = new System.Windows.Forms.Padding(4);
@@ -603,7 +603,7 @@ namespace BpmGen2GUI
       // 
       this.bffKMPrivateKey.bffFilename = "filename path";
       this.bffKMPrivateKey.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.bffKMPrivateKey.HashFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
+      this.bffKMPrivateKey.FileFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
       this.bffKMPrivateKey.lblFName = "Filename";
       this.bffKMPrivateKey.Location = new System.Drawing.Point(3, 16);
       this.bffKMPrivateKey.Margin = new System.Windows.Forms.Padding(4);
@@ -661,7 +661,7 @@ namespace BpmGen2GUI
       this.bffBatchFile.bffFilename = "filename path";
       this.tblExternalSigning.SetColumnSpan(this.bffBatchFile, 2);
       this.bffBatchFile.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.bffBatchFile.HashFilters = "BAT Files(*.bat)|*.bat|All Files (.*)|*.*";
+      this.bffBatchFile.FileFilters = "BAT Files(*.bat)|*.bat|All Files (.*)|*.*";
       this.bffBatchFile.lblFName = "Batch File";
       this.bffBatchFile.Location = new System.Drawing.Point(4, 4);
       this.bffBatchFile.Margin = new System.Windows.Forms.Padding(4);
@@ -677,7 +677,7 @@ namespace BpmGen2GUI
       this.bffDataFile.bffFilename = "filename path";
       this.tblExternalSigning.SetColumnSpan(this.bffDataFile, 2);
       this.bffDataFile.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.bffDataFile.HashFilters = "DAT Files(*.dat)|*.dat|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
+      this.bffDataFile.FileFilters = "DAT Files(*.dat)|*.dat|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
       this.bffDataFile.lblFName = "Data File";
       this.bffDataFile.Location = new System.Drawing.Point(4, 41);
       this.bffDataFile.Margin = new System.Windows.Forms.Padding(4);
@@ -693,7 +693,7 @@ namespace BpmGen2GUI
       this.bffSignatureFile.bffFilename = "filename path";
       this.tblExternalSigning.SetColumnSpan(this.bffSignatureFile, 2);
       this.bffSignatureFile.Dock = System.Windows.Forms.DockStyle.Fill;
-      this.bffSignatureFile.HashFilters = "SIG Files(*.sig)|*.sig|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
+      this.bffSignatureFile.FileFilters = "SIG Files(*.sig)|*.sig|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
       this.bffSignatureFile.lblFName = "Signature File";
       this.bffSignatureFile.Location = new System.Drawing.Point(4, 78);
       this.bffSignatureFile.Margin = new System.Windows.Forms.Padding(4);

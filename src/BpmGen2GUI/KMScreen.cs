@@ -792,7 +792,7 @@ namespace BpmGen2GUI
 
     private void UpdateBpmPubKeyFilename()
     {
-      this.bffBpmPubKey.HashFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|DAT Files(*.dat)|*.dat|HASH Files(*.hash)|*.hash|All Files(*.*)|*.*";      
+      this.bffBpmPubKey.FileFilters = "PEM Files(*.pem)|*.pem|BIN Files(*.bin)|*.bin|DAT Files(*.dat)|*.dat|HASH Files(*.hash)|*.hash|All Files(*.*)|*.*";      
     }
 
     private void UpdateKMSignatureHashAlg()

@@ -161,7 +161,7 @@ namespace BpmGen2GUI
             this.bffBatchFile.bffFilename = "filename path";
             this.tblExternalSigning.SetColumnSpan(this.bffBatchFile, 2);
             this.bffBatchFile.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bffBatchFile.HashFilters = "BAT Files(*.bat)|*.bat|All Files (.*)|*.*";
+            this.bffBatchFile.FileFilters = "BAT Files(*.bat)|*.bat|All Files (.*)|*.*";
             this.bffBatchFile.lblFName = "Batch File";
             this.bffBatchFile.Location = new System.Drawing.Point(0, 0);
             this.bffBatchFile.Margin = new System.Windows.Forms.Padding(0);
@@ -177,7 +177,7 @@ namespace BpmGen2GUI
             this.bffDataFile.bffFilename = "filename path";
             this.tblExternalSigning.SetColumnSpan(this.bffDataFile, 2);
             this.bffDataFile.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bffDataFile.HashFilters = "DAT Files(*.dat)|*.dat|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
+            this.bffDataFile.FileFilters = "DAT Files(*.dat)|*.dat|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
             this.bffDataFile.lblFName = "Data File";
             this.bffDataFile.Location = new System.Drawing.Point(0, 34);
             this.bffDataFile.Margin = new System.Windows.Forms.Padding(0);
@@ -193,7 +193,7 @@ namespace BpmGen2GUI
             this.bffSignatureFile.bffFilename = "filename path";
             this.tblExternalSigning.SetColumnSpan(this.bffSignatureFile, 2);
             this.bffSignatureFile.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bffSignatureFile.HashFilters = "SIG Files(*.sig)|*.sig|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
+            this.bffSignatureFile.FileFilters = "SIG Files(*.sig)|*.sig|BIN Files(*.bin)|*.bin|All Files (.*)|*.*";
             this.bffSignatureFile.lblFName = "Signature File";
             this.bffSignatureFile.Location = new System.Drawing.Point(0, 68);
             this.bffSignatureFile.Margin = new System.Windows.Forms.Padding(0);
@@ -220,7 +220,7 @@ namespace BpmGen2GUI
             // 
             this.bffPublicKey.bffFilename = "filename path";
             this.bffPublicKey.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bffPublicKey.HashFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
+            this.bffPublicKey.FileFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
             this.bffPublicKey.lblFName = "Filename";
             this.bffPublicKey.Location = new System.Drawing.Point(3, 16);
             this.bffPublicKey.Name = "bffPublicKey";
@@ -245,7 +245,7 @@ namespace BpmGen2GUI
             // 
             this.bffPrivateKey.bffFilename = "filename path";
             this.bffPrivateKey.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bffPrivateKey.HashFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
+            this.bffPrivateKey.FileFilters = "PEM Files(*.pem)|*.pem|All Files (.*)|*.*";
             this.bffPrivateKey.lblFName = "Filename";
             this.bffPrivateKey.Location = new System.Drawing.Point(3, 16);
             this.bffPrivateKey.Name = "bffPrivateKey";
