@@ -1053,13 +1053,13 @@ namespace BpmGen2GUI
          int seedBits = 160;
          ippsPRNGInit(seedBits, pPrng);
          byte[] seedBytes = new byte[seedBits / 8];
-         using (RandomNumberGenerator myRng = RandomNumberGenerator.Create())
+         using (RandomNumberGenerator rng = RandomNumberGenerator.Create())
          {
-            myRng.GetBytes(seedBytes);
+            rng.GetBytes(seedBytes);
          }
-         int[] myRngIntAr = new int[seedBits / 32];
-         Buffer.BlockCopy(seedBytes, 0, myRngIntAr, 0, seedBytes.Length);
-         ippsPRNGSetSeed(newBN(seedBytes.Length, myRngIntAr), pPrng);
+         int[] seedWords = new int[seedBits / 32];
+         Buffer.BlockCopy(seedBytes, 0, seedWords, 0, seedBytes.Length);
+         ippsPRNGSetSeed(newBN(seedBytes.Length, seedWords), pPrng);
          return pPrng;
       }
 
@@ -1079,9 +1079,9 @@ namespace BpmGen2GUI
          // Given a size in bits, get, initialize and create an Ecc Point context
          int point_size = 0;
          ippsECCPPointGetSize(keySizeBits, ref point_size);
-         byte[] Gen_X = new byte[point_size];
-         ippsECCPPointInit(keySizeBits, Gen_X);
-         return Gen_X;
+         byte[] point = new byte[point_size];
+         ippsECCPPointInit(keySizeBits, point);
+         return point;
       }
       
       private void sM2ToolStripMenuItem_Click(object sender, EventArgs e)
