@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using GalnoRex.Crypto;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.GM;
@@ -143,6 +144,36 @@ namespace BpmGen2GUI.Tests
 
             Assert.Equal("bpm_pub.pem", Find<BrowseForFile>(MainScreen.Instance, "bffBpmPubKey").bffFilename);
             Assert.Equal(File.ReadAllBytes(PathOf("before.bin")), File.ReadAllBytes(PathOf("after.bin")));
+        }
+
+        [Fact]
+        public void DeleteOnTheKMScreenShowsTheLastKeyLeftAndBuildsTheKeysLeft()
+        {
+            KMConfigurationFile saved = RsaKeyManifest();
+            saved.WorkingFilePath = PathOf("km.kmDef");
+            saved.Save();
+            MainScreen.Instance.OpenAndDisplayConfigurationFile(typeof(KMConfigurationFile), PathOf("km.kmDef"));
+            foreach (string usage in new[] { "ckFPM", "ckACM" })
+            {
+                Click(MainScreen.Instance, "btnAddKey");
+                Find<BrowseForFile>(MainScreen.Instance, "bffBpmPubKey").bffFilename = "km_pub.pem";
+                Find<CheckBox>(MainScreen.Instance, usage).Checked = true;
+            }
+
+            Click(MainScreen.Instance, "btnDelKey");
+            ((KMConfigurationFile)MainScreen.Instance.CurrentFile).BuildNew(PathOf("km.bin"));
+
+            Assert.Equal("2", Find<TextBox>(MainScreen.Instance, "tbNumKeys").Text);
+            Assert.True(Find<CheckBox>(MainScreen.Instance, "ckFPM").Checked && !Find<CheckBox>(MainScreen.Instance, "ckACM").Checked);
+            byte[] km = File.ReadAllBytes(PathOf("km.bin"));
+            byte[] kmModulus = ((RsaKeyParameters)KmRsaKey.Public).Modulus.ToByteArrayUnsigned().Reverse().ToArray();
+            Assert.Equal(new byte[] { 2, 1, 2 }, new[] { km[22], km[24], km[68] });
+            Assert.Equal(HashAlgorithm.Sha256.ComputeHash(kmModulus), km.Skip(80).Take(32).ToArray());
+
+            Click(MainScreen.Instance, "btnDelKey");
+            Click(MainScreen.Instance, "btnDelKey");
+            Click(MainScreen.Instance, "btnAddKey");
+            Assert.Equal("1", Find<TextBox>(MainScreen.Instance, "tbNumKeys").Text);
         }
 
         [Fact]

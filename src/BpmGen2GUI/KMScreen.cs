@@ -1284,7 +1284,7 @@ namespace BpmGen2GUI
 
     private void cmbKeyNum_SelectedIndexChanged(object sender, EventArgs e)
     {
-      if (cmbKeyNum.Items.Count > 0)
+      if (cmbKeyNum.SelectedIndex >= 0)
       {
         if (this._file.structVersion >= 0x01 || this.loadingFile)
         {
