@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using GalnoRex.Crypto;
@@ -67,6 +68,21 @@ namespace BpmGen2GUI.Tests
             Assert.IsType<KMConfigurationFile>(ConfigurationFile.ReadFromFile(PathOf("a.kmDef"), FileTypes));
             Assert.IsType<BPMConfigurationFile>(ConfigurationFile.ReadFromFile(PathOf("a.bpDef"), FileTypes));
             Assert.Contains("are not supported", Assert.Throws<BpmGen2Exception>(() => ConfigurationFile.ReadFromFile(PathOf("a.txt"), FileTypes)).Message);
+        }
+
+        [Fact]
+        public void OpenRefusesAFileWithoutAnExtension()
+        {
+            File.WriteAllText(PathOf("noext"), "text");
+            List<string> dialogs = AnswerDialogs(d =>
+            {
+                AllControls(d).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = "noext";
+                Press(d, "Open");
+            }, d => Press(d, "OK"));
+
+            MainScreen.Instance.PromptToOpenConfigurationFile(KMConfigurationFile.WorkingFilterString, 1);
+
+            Assert.Equal("Unsupported File Type", dialogs[1]);
         }
     }
 }

@@ -202,7 +202,11 @@ namespace BpmGen2GUI
                }
                CurrentFile = tempConfigFile;
 
-               ValidateAfterOpen();
+               if (!ValidateAfterOpen())
+               {
+                  tempConfigFile = null;
+                  ShowMenuScreen();
+               }
             }
             catch (System.Reflection.TargetInvocationException ex)
             {
@@ -762,7 +766,7 @@ namespace BpmGen2GUI
             try
             {
                openingFile = true; //changed when the file has been opened, not when the cmb box changes, so need to manually set here
-               OpenAndDisplayConfigurationFile(fileExtensionToTypeDictionary[Path.GetExtension(dlg.FileName).Remove(0, 1).ToLower()], dlg.FileName);
+               OpenAndDisplayConfigurationFile(fileExtensionToTypeDictionary[Path.GetExtension(dlg.FileName).TrimStart('.').ToLower()], dlg.FileName);
             }
             catch (KeyNotFoundException)
             {
