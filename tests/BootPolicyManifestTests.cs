@@ -131,6 +131,43 @@ namespace BpmGen2GUI.Tests
         }
 
         [Fact]
+        public void CancelOnTheRulesViolationsOfAnOpenedFileLeavesItClosed()
+        {
+            SavedFile(d =>
+            {
+                d.PlatformRules = PlatformRules.ClientPlatform;
+                d.Ibbe[0].IbbHashAlgID = (ushort)TPM_ALG_ID.TPM_ALG_SHA384;
+            });
+            List<string> dialogs = AnswerDialogs(d => Press(d, "Cancel"));
+
+            MainScreen.Instance.OpenAndDisplayConfigurationFile(typeof(BPMConfigurationFile), PathOf("bpm.bpDef"));
+
+            Assert.Single(dialogs);
+            Assert.Null(MainScreen.Instance.CurrentFile);
+            Assert.IsType<MenuScreen>(Find<Panel>(MainScreen.Instance, "pnlScreen").Controls[0]);
+        }
+
+        [Fact]
+        public void IbbFlagsDialogChangesTheSetsFlagsAndClearsThoseItsStructVersionLacks()
+        {
+            SavedFile(d =>
+            {
+                d.BpmStructVersion = 3;
+                d.Ibbe[0].IbbFlags = 0x3E3;
+            });
+            MainScreen.Instance.OpenAndDisplayConfigurationFile(typeof(BPMConfigurationFile), PathOf("bpm.bpDef"));
+            AnswerDialogs(d =>
+            {
+                Find<CheckBox>(d, "cbIbbExtendIntoAuthorityPcr").Checked = true;
+                Press(d, "OK");
+            });
+
+            Click(MainScreen.Instance, "btnIbbFlags");
+
+            Assert.Equal(0x207u, ((BPMConfigurationFile)MainScreen.Instance.CurrentFile).Data.Ibbe[0].IbbFlags);
+        }
+
+        [Fact]
         public void PlatformRulesLimitTheIbbHashAlgorithm()
         {
             BPMConfigurationFile file = new BPMConfigurationFile();
@@ -149,6 +186,11 @@ namespace BpmGen2GUI.Tests
             Assert.Contains(BpmParams.P_LABEL_BPMSTRUTVERSION + ":\t0x23", File.ReadAllLines(PathOf("bpm.bpDef")));
             Assert.Equal(3, file.Data.BpmStructVersion);
             Assert.Equal(3, ((BPMConfigurationFile)ConfigurationFile.ReadFromFile(PathOf("bpm.bpDef"), FileTypes)).Data.BpmStructVersion);
+
+            // A save that fails keeps the struct version, so that the next save writes it unchanged.
+            file.WorkingFilePath = PathOf("missing/bpm.bpDef");
+            Assert.ThrowsAny<IOException>(() => file.Save());
+            Assert.Equal(3, file.Data.BpmStructVersion);
         }
     }
 }

@@ -146,6 +146,7 @@ namespace BpmGen2GUI
 		public override void Save()
 		{
 			GalnoRex.Common.ErrorLog.TraceEntry("File: " + WorkingFilePath);
+			Byte structVersion = this.Data.BpmStructVersion;
 
 			switch (this.Data.BpmStructVersion)
 			{
@@ -168,7 +169,15 @@ namespace BpmGen2GUI
 					this.Data.BpmStructVersion = 37;
 					break;
 			}
-			this.Data.WriteToFile(WorkingFilePath);
+			try
+			{
+				this.Data.WriteToFile(WorkingFilePath);
+			}
+			catch
+			{
+				this.Data.BpmStructVersion = structVersion;
+				throw;
+			}
 			this.Data.AutoIncrement();
 			switch (this.Data.BpmStructVersion)
 			{

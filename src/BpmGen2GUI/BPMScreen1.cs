@@ -859,6 +859,7 @@ namespace BpmGen2GUI
 
             if (dialog.DialogResult == DialogResult.OK)
                 CurrentIbbSet.ManualIbbElements = dialog.ManualIbbElements;
+            dialog.Dispose();
         }
 
         private void btnIbbFlags_Click(object sender, EventArgs e)
@@ -866,6 +867,7 @@ namespace BpmGen2GUI
             IbbFlagsView dialog = new IbbFlagsView(CurrentBpmParams.BpmStructVersion, CurrentIbbSet);
             dialog.StartPosition = FormStartPosition.CenterParent;
             dialog.ShowDialog();
+            dialog.Dispose();
         }
 
         private void cbForceCnb_CheckedChanged(object sender, EventArgs e)

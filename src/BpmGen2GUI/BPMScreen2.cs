@@ -1758,6 +1758,7 @@ namespace BpmGen2GUI
             }
             catch (Exception e)
             {
+                updateNone = false;
                 GalnoRex.Common.ErrorLog.LogException(e);
                 Utilities.DisplayErrorMessage(this, e.Message);
             }

@@ -81,6 +81,7 @@ namespace BpmGen2GUI
 			}
 			else
 			{
+				ibbFlags &= ~(IbbBit5Mask | SpiralCseMask | SrtmAcMask | ForceCnbMask);
 				cbForceCnb.Enabled = false;
 				cbForceCnb.Checked = false;
 				lblForceCnb.Enabled = false;
