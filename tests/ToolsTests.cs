@@ -72,6 +72,11 @@ namespace BpmGen2GUI.Tests
             RsaKeyParameters publicKey = (RsaKeyParameters)ReadPem(PathOf("public.pem"));
             Assert.Equal(2048, publicKey.Modulus.BitLength);
             Assert.Equal(privateKey.Modulus, publicKey.Modulus);
+
+            // A size typed into the combo box instead of chosen from its list.
+            Find<ComboBox>(form, "comboBoxKeySize").Text = "1536";
+            Generate(form);
+            Assert.Equal(1536, ((RsaKeyParameters)ReadPem(PathOf("public.pem"))).Modulus.BitLength);
         }
 
         [Fact]

@@ -75,7 +75,7 @@ namespace BpmGen2GUI
 					}
 				}
 				int keySize = 0;
-				int.TryParse(this.comboBoxKeySize.SelectedItem.ToString(), out keySize);
+				int.TryParse(this.comboBoxKeySize.Text, out keySize);
 				X509Name subject = new X509Name("CN=Client Cert, C=NL");
 				RsaKeyPairGenerator rsaKeyPairGenerator = new RsaKeyPairGenerator();
 				rsaKeyPairGenerator.Init(new KeyGenerationParameters(new SecureRandom(), keySize));
