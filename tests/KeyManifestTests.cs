@@ -69,6 +69,20 @@ namespace BpmGen2GUI.Tests
         }
 
         [Fact]
+        public void KeyFilesCanBeWrittenAgainAfterABuildAndAfterOneThatFailedOnThem()
+        {
+            foreach (string name in new[] { "bpm_pub.pem", "km_pri.pem" })
+            {
+                KMConfigurationFile km = RsaKeyManifest();
+                File.WriteAllText(PathOf(name), "-----BEGIN PUBLIC KEY-----\n!\n-----END PUBLIC KEY-----\n");
+                Assert.ThrowsAny<Exception>(() => km.BuildNew(PathOf("km.bin")));
+
+                // The key files are written anew: this fails while the program still holds one of them open.
+                RsaKeyManifest().BuildNew(PathOf("km.bin"));
+            }
+        }
+
+        [Fact]
         public void EcdsaKeyManifestHasFullWidthFieldsAndIsSigned()
         {
             // A fixed P-256 key whose X coordinate begins with a zero byte: the KM key, and the BPM key whose hash the KM holds.

@@ -258,7 +258,7 @@ namespace BpmGen2GUI
 
         private static Org.BouncyCastle.Crypto.Parameters.ECPublicKeyParameters ReadEccPublicKeyParams(string pemFile)
         {
-            TextReader tFile = File.OpenText(pemFile);
+            using TextReader tFile = File.OpenText(pemFile);
 
             PemReader pr = new PemReader(tFile);
 
@@ -278,7 +278,7 @@ namespace BpmGen2GUI
 
         private RsaKeyParameters GetRsaPublicKeyParams(string pemFile)
         {
-            TextReader tFile = File.OpenText(pemFile);
+            using TextReader tFile = File.OpenText(pemFile);
 
             PemReader pr = new PemReader(tFile);
 
@@ -410,6 +410,7 @@ namespace BpmGen2GUI
                 else
                 {
                     // First, try to read as a hash file
+                    openFile.Close();
                     openFile = new StreamReader(absPath);
                     if (openFile.BaseStream.Length == 32)
                     {
@@ -429,6 +430,7 @@ namespace BpmGen2GUI
                         }
                     }
                 }
+                openFile.Close();
 
                 if (kSource == KeySource.PemFile)
                 {
@@ -601,8 +603,9 @@ namespace BpmGen2GUI
             AsymmetricCipherKeyPair akp = null;
 
             StreamReader reader = File.OpenText(pemFile);
+            using TextReader firstReader = reader;
 
-            TextReader tFile = File.OpenText(pemFile);
+            using TextReader tFile = File.OpenText(pemFile);
 
             if (reader.ReadLine().Equals("-----BEGIN EC PARAMETERS-----"))
             {
@@ -617,6 +620,7 @@ namespace BpmGen2GUI
                 reader.Close();
                 reader = File.OpenText(pemFile);
             }
+            using TextReader pemFileReader = reader;
 
             PemReader pr = new PemReader(reader);
             
