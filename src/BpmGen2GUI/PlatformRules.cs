@@ -77,7 +77,7 @@ namespace BpmGen2GUI
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return Id.GetHashCode();
         }
 
         public static PlatformRules FromOutputString(String outputStr)

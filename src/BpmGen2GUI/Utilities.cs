@@ -561,7 +561,7 @@ namespace BpmGen2GUI
                 }
             }
 
-            relativePath += absolutePath.Substring(matchingSegments.Length);
+            relativePath += absolutePath.Substring(Math.Min(matchingSegments.Length, absolutePath.Length));
             return relativePath;
         }
 
@@ -793,11 +793,12 @@ namespace BpmGen2GUI
         {
             private int messageHook;
             private IntPtr parentFormHandle;
+            private GCHandle callBackHandle;
 
             public void Prep(Form prepForm)
             {
                 NativeMethods.CenterMessageCallBackDelegate callBack = CenterDialogCallBack;
-                GCHandle.Alloc(callBack); // To avoid the callback being garbage collected.
+                callBackHandle = GCHandle.Alloc(callBack); // To avoid the callback being garbage collected.
                 parentFormHandle = prepForm.Handle;
 
                 // Get the thread ID to hook for the system so we can calculate reposition before the window is even done being created.
@@ -838,6 +839,7 @@ namespace BpmGen2GUI
 
                     // Remove the system hook.
                     NativeMethods.UnhookWindowsHookEx(messageHook);
+                    callBackHandle.Free();
                 }
 
                 return 0;

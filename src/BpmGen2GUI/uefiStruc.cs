@@ -43,7 +43,7 @@ namespace BpmGen2GUI
         TPM_ALG_KDF2 = 0x0021,
         TPM_ALG_KDF1_SP80008 = 0x0022,
         TPM_ALG_ECC = 0x0023,
-        TPM_ALG_ECDAA = 0x0024,
+        TPM_ALG_ECDAA = 0x001A,
         TPM_ALG_ECSCHNORR = 0x001C,
         TPM_ALG_ECMQV = 0x001D,
         TPM_ALG_CTR = 0x0040,
